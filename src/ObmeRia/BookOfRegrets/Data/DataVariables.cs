@@ -1,0 +1,126 @@
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityEngine.UI;
+using ObmeRia.VisualNovel.Dialogues;
+using ObmeRia.VisualNovel.ScreenEffectTypes;
+namespace ObmeRia.BookOfRegrets.Data
+{
+	/// <summary>
+	/// Values run from 0 to 102 in declaration order. Several names match entries in
+	/// BossDataVariables, PermanentVariables or DataVariableIntegers that have different values, so
+	/// converting between those types by number mixes up flags.
+	/// </summary>
+	public enum DataVariables
+	{
+		dd_visited,
+		dd_visited_again,
+		tc_visited,
+		wf_visited,
+		dl_visited,
+		ch_visited,
+		at_visited,
+		lb_visited,
+		cr_visited,
+		fr_visited,
+		fd_visited,
+		fd2_visited,
+		hr_visited,
+		/// <summary>
+		/// butcherAlive is 13 here but 0 in BossDataVariables.
+		/// </summary>
+		butcherAlive,
+		cloakAlive,
+		cloakHelped,
+		demonAlive,
+		spiderQueenAwake,
+		spiderQueenAlive,
+		spiderQueenFriendly,
+		spiderQueenBelievesInYou,
+		spiderQueenAlly,
+		monsterAlive,
+		girlAlive,
+		girlSaved,
+		AODAlive,
+		AODMet,
+		bottleHasDemon,
+		bottleHasYou,
+		wentToTortureChamberFirst,
+		wentToWaterfallFirst,
+		tookNoWeapon,
+		tookMetalInsignia,
+		metalInsigniaOnTable,
+		hidInTortureChamber,
+		butcherHasHatchet,
+		tc_to_dl_closed,
+		goldenDoorOpen,
+		gotBrokenStainglass,
+		gotKnife,
+		traversedCliff,
+		wf_to_dd_closed,
+		spiderPanelOpened,
+		hiddenPanelOpened,
+		controlRoomOpen,
+		atticOpen,
+		stainglassComplete,
+		tookLabyrinthKey,
+		encounteredDemon,
+		shakingBoxOpened,
+		plainBoxOpened,
+		toxicBoxOpened,
+		bookBoxOpened,
+		toyBoxOpened,
+		holyBoxOpened,
+		ranToDoor,
+		usedFirstButchersKeyOnDoor,
+		knowledgeOfKatie,
+		readAboutTORPG,
+		dollPurified,
+		atticPermanentlyClosed,
+		labyrinthComplete,
+		sawVision,
+		leftTurns,
+		rightTurns,
+		furnaceOpen,
+		spiderWebCleared,
+		gotNoteOfPromiscuity,
+		gotOrbOfSpeedrunning,
+		setOffAlarm,
+		pressedLeafButton,
+		backRoomVisited,
+		cutSpiderQueensWebs,
+		gotHellsInk,
+		gotSpiderCrest,
+		furnacePermanentlyClosed,
+		gotMap,
+		kickedBarrel,
+		knowHowToOpenFurnaceDoor,
+		alreadyDiedToAOD,
+		notifiedSpiderQueen,
+		cmLongEncounter,
+		haveBOR,
+		haveSOC,
+		girlFriendly,
+		panelThreeTwoOneNine,
+		panelOneThreeThreeSeven,
+		panelSixNineSixNine,
+		extinguishedLight,
+		agathaFriendly,
+		butcherLockedInTC,
+		brickPanelAvailable,
+		illusionMode,
+		encounteredMonster,
+		demonRanAway,
+		sawThroughDemon,
+		glitchResolved,
+		/// <summary>
+		/// The extra entries come last, so members added after extra6 leave every earlier value
+		/// unchanged.
+		/// </summary>
+		extra1,
+		extra2,
+		extra3,
+		extra4,
+		extra5,
+		extra6
+	}
+}
