@@ -8,6 +8,7 @@ using ObmeRia.BookOfRegrets.Localizing;
 using ObmeRia.BookOfRegrets.Data;
 using UnityEngine.Purchasing;
 using ObmeRia.VisualNovel;
+using ScreenEffectTypes = ObmeRia.VisualNovel.ScreenEffectTypes;
 
 /// <summary>
 /// Drives the pause menu, dialogue log and pop-up panels, and forwards character and screen-effect

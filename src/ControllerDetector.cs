@@ -49,7 +49,7 @@ public class ControllerDetector : MonoBehaviour
             // inputs.
             if ((GameState.state == GameState.States.Normal ||
                 GameState.state == GameState.States.Choice) &&
-                (GameState.menuState == GameState.MenuStates.None))
+                (GameState.menuState == GameState.MenuStates.NotInMenu))
             {
                 if (Input.GetButtonDown(CONTROLLER_CHECK))
                 {
@@ -92,7 +92,7 @@ public class ControllerDetector : MonoBehaviour
         GameSettings.alreadySwitchedToController = true;
 
         if ( GameState.state == GameState.States.Choice &&
-             GameState.menuState == GameState.MenuStates.None )
+             GameState.menuState == GameState.MenuStates.NotInMenu )
         {
             // GetComponentsInChildren includes the group's own Transform at index 0, so index 1 is
             // the first child below it. This throws if no children are present.

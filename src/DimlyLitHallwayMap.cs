@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using ObmeRia.BookOfRegrets;
+using ItemData = ObmeRia.BookOfRegrets.ItemData;
 using ObmeRia.BookOfRegrets.Data;
 
 public class DimlyLitHallwayMap : MonoBehaviour

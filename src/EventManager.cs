@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using ObmeRia.BookOfRegrets.ItemData;
 using ObmeRia.VisualNovel;
+using ScreenEffectTypes = ObmeRia.VisualNovel.ScreenEffectTypes;
 //EventManager locates and broadcasts events across all scripts in a Unity scene, which the brief idea was taken from: http://wiki.unity3d.com/index.php?title=DelegateSystem
 //This EventManager allows any script to broadcast any function (or, more accurately, a delegate), which can then be added to any other script subscribing to that delegate under OnEnable() and unsubscribing under OnDestroy() (and listeners must have that very function unless you've created a new event, of course).
 public class EventManager

@@ -528,7 +528,7 @@ public class SettingsHandler : MonoBehaviour
 				itemGetCloseButtonIcon.sprite = Resources.Load<Sprite>(KEYBOARD_PATH + KEYBOARD_CANCEL_BUTTON);
 			else if(GameSettings.consoleType == ConsoleTypes.PlayStation3 || GameSettings.consoleType == ConsoleTypes.PlayStation4)
 				itemGetCloseButtonIcon.sprite = Resources.Load<Sprite>(PLAYSTATION_PATH + PLAYSTATION_CANCEL_BUTTON);
-			else if(GameSettings.consoleType == ConsoleTypes.Xbox360 || GameSettings.consoleType == ConsoleTypes.Xbox1)
+			else if(GameSettings.consoleType == ConsoleTypes.Xbox360 || GameSettings.consoleType == ConsoleTypes.XboxOne)
 				itemGetCloseButtonIcon.sprite = Resources.Load<Sprite>(XBOX_PATH + XBOX_CANCEL_BUTTON);
 
 			itemGetControllerInfo.SetActive(true);
@@ -575,7 +575,7 @@ public class SettingsHandler : MonoBehaviour
 	//Save button
 	public void SaveGame()
 	{
-		DataContainer.SaveGame();
+		DataContainer.SaveGame(false);
 	}
 
 	//Delete data
@@ -591,7 +591,7 @@ public class SettingsHandler : MonoBehaviour
 		EventSystem.current.SetSelectedGameObject(null);
 
 		//Revert saves to revert back any unsaved progress
-		DataContainer.RevertToLastSaveAndUpdate();
+		DataContainer.RevertToLastSaveAndUpdate(false);
 
 		EventManager.RaiseGoToSpecialScene(Scenes.StartScene);
 	}

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using ObmeRia.BookOfRegrets.Data;
-using ObmeRia.BookOfRegrets.Audio.SoundEffects;
-using ObmeRia.BookOfRegrets.UIHelper.ChangeSliderValue;
+using static ObmeRia.BookOfRegrets.UIHelper.ChangeSliderValue;
 
 /// <summary>
 /// Applies the stored volumes on load and live slider changes on the title screen.

@@ -2,9 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using ObmeRia.BookOfRegrets.Data;
-using ObmeRia.BookOfRegrets.Utility;
 using ObmeRia.BookOfRegrets.Localizing;
-using ObmeRia.BookOfRegrets.Audio.Voice;
 
 /// <summary>
 /// Switches the title screen into controller mode the first time a controller button or stick is
@@ -54,7 +52,7 @@ public class TitleControllerDetector : MonoBehaviour
 		{
 			// Detection only runs in states where the switch can be shown; other states ignore
 			// controller input.
-			if(titleScreenAnimatorFunctions.titleScreenState == TitleScreenAnimatorFunctions.TitleScreenStates.PressToBegin ||
+			if(titleScreenAnimatorFunctions.titleScreenState == TitleScreenAnimatorFunctions.TitleScreenStates.TitleScreen ||
 			   titleScreenAnimatorFunctions.titleScreenState == TitleScreenAnimatorFunctions.TitleScreenStates.MainMenu ||
 			   titleScreenAnimatorFunctions.titleScreenState == TitleScreenAnimatorFunctions.TitleScreenStates.PopUp)
             {
@@ -87,7 +85,7 @@ public class TitleControllerDetector : MonoBehaviour
         {
             EventSystem.current.SetSelectedGameObject(ContinueButton);
         }//End if mainmenu
-        else if (titleScreenAnimatorFunctions.titleScreenState == TitleScreenAnimatorFunctions.TitleScreenStates.PressToBegin)
+        else if (titleScreenAnimatorFunctions.titleScreenState == TitleScreenAnimatorFunctions.TitleScreenStates.TitleScreen)
         {
             PressAnywhereToBeginText.text = Localization.PressAnywhereToBegin;
         }//End if press to begin

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using ObmeRia.BookOfRegrets.Data;
-using ObmeRia.BookOfRegrets.UI;
 using Stores;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;

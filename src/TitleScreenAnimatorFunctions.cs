@@ -4,6 +4,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using ObmeRia.BookOfRegrets;
+using ItemData = ObmeRia.BookOfRegrets.ItemData;
 using ObmeRia.BookOfRegrets.Data;
 using Stores;
 using UnityEngine.Purchasing;

@@ -38,6 +38,8 @@ namespace ObmeRia.BookOfRegrets.Data
 		extraInt3,
 		extraInt4,
 		extraInt5,
-		extraInt6
+		extraInt6,
+		total_visits,
+		furnaceFails
 	}
 }

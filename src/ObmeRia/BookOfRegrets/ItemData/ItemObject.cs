@@ -4,8 +4,6 @@ using UnityEngine.UI;
 using ObmeRia.BookOfRegrets.Data;
 using UnityEngine.EventSystems;
 using ObmeRia.BookOfRegrets.Serialization;
-using ObmeRia.BookOfRegrets.GameControl.Menu;
-using ObmeRia.BookOfRegrets.Audio.SoundEffects;
 
 namespace ObmeRia.BookOfRegrets.ItemData
 {

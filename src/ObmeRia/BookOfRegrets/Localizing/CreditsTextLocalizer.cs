@@ -50,7 +50,7 @@ namespace ObmeRia.BookOfRegrets.Localizing
         {
             // The localized title is shown only for languages other than English, so in English
             // the title text stays empty.
-            if (GameSettings.language != Language.English)
+            if (GameSettings.language != Languages.English)
             {
                 BORLocalizedTitleText.text = Localization.TheBookOfRegretsTitle;
             }

@@ -105,7 +105,7 @@ namespace ObmeRia.BookOfRegrets.Localizing
         {
             // The localized title only shows for non-English languages; English clears the text,
             // presumably so the title art carries it alone.
-            if(GameSettings.language != Language.English)
+            if(GameSettings.language != Languages.English)
                 LocalizedTitle.text = Localization.TheBookOfRegretsTitle;
             else 
                 LocalizedTitle.text = string.Empty;

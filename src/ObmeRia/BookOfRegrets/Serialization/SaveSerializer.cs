@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using UnityEngine;
 using ObmeRia.BookOfRegrets.Data;
-using ObmeRia.BookOfRegrets.Utility;
 using ObmeRia.BookOfRegrets.ItemData;
 using ObmeRia.BookOfRegrets.BORAchievements;
 

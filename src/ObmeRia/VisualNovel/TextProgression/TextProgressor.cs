@@ -5,6 +5,7 @@ namespace ObmeRia.VisualNovel.TextProgression {
     using UnityEngine.UI;
     using BookOfRegrets.Data;
     using BookOfRegrets;
+    using BORAchievements = BookOfRegrets.BORAchievements;
     using BookOfRegrets.PrefabObjects;
     using Dialogues;
 

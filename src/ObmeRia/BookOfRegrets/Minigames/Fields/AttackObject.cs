@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using ObmeRia.BookOfRegrets.ItemData;
-using ObmeRia.BookOfRegrets.CharacterControls;
-using ObmeRia.BookOfRegrets.Audio.SoundEffects;
 
 namespace ObmeRia.BookOfRegrets.Minigames.Fields
 {

@@ -7,7 +7,6 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
     using UnityEngine.EventSystems;
 
     using ObmeRia.BookOfRegrets.ItemData;
-    using ObmeRia.BookOfRegrets.Tags;
     using ObmeRia.BookOfRegrets.Data;
     using ObmeRia.BookOfRegrets.Localizing;
     using ObmeRia.VisualNovel.Minigames;
@@ -77,9 +76,9 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
 
         private void LoadInfo()
         {
-            you = new Fighter(name: DataContainer.PlayerName,
-                              hp: DataContainer.DataVariableIntegersDictionary[DataVariableIntegers.health],
-                              isPlayer: true);
+            you = new Fighter(fighterName: DataContainer.PlayerName,
+                              fighterMaxHealth: DataContainer.DataVariableIntegersDictionary[DataVariableIntegers.health],
+                              player: true);
             // The Spider Queen ally adds 2 to both max and current HP, so the player keeps the
             // same damage taken so far.
             if (DataContainer.DataVariablesDictionary[DataVariables.spiderQueenAlly])
@@ -928,8 +927,8 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
                 }
                 else
                 {
-                    Attack enemyAttack = fighters[fighterPosition].EnemyPicksAttack(targetFighter: this.fighters[0], 
-                                                                                    userFighter: this.fighters[fighterPosition]);
+                    Attack enemyAttack = fighters[fighterPosition].EnemyPicksAttack(target: this.fighters[0], 
+                                                                                    user: this.fighters[fighterPosition]);
                     // Only Attack and AttackAndHeal aim at the player. Every other enemy move
                     // (Heal, Defend, CureStatus, RemoveOpponentStatus) uses the enemy as both user
                     // and target.

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using ObmeRia.VisualNovel.Minigames;
-using ObmeRia.VisualNovel.Misc;
 
 namespace ObmeRia.BookOfRegrets.Minigames.Fields
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using ObmeRia.BookOfRegrets.Audio.SoundEffects;
 
 namespace ObmeRia.BookOfRegrets.Minigames.Furnace
 {

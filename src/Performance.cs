@@ -1,0 +1,7 @@
+/// <summary>
+/// The performance setting.
+/// </summary>
+public enum Performance
+{
+    High, Low
+}
