@@ -49,7 +49,7 @@ namespace UnityEngine
             foreach (var b in behaviours.Where(b => !b.started))
             {
                 b.started = true;
-                if (Find(b, "Start")?.Invoke(b, null) is IEnumerator e) b.StartCoroutine(e);
+                Send(b, "Start");
             }
             foreach (var b in behaviours) if (b.isActiveAndEnabled) Send(b, "Update");
             RunCoroutines(false);
@@ -95,7 +95,7 @@ namespace UnityEngine
             {
                 if (c is Behaviour b)
                 {
-                    if (b.gameObject.activeInHierarchy && !(c.gameObject.destroyed)) b.Deactivate();
+                    b.Deactivate();
                     if (b.awoken) Send(b, "OnDestroy");
                 }
                 c.gameObject.components.Remove(c);

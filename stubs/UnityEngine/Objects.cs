@@ -171,7 +171,7 @@ namespace UnityEngine
                     if (!NotCopied.Contains(f.Name)) f.SetValue(to, Remap(v, map));
                 }
         }
-        static readonly HashSet<string> NotCopied = new HashSet<string> { "<gameObject>k__BackingField", "children", "parentTransform", "awoken", "started", "coroutines" };
+        static readonly HashSet<string> NotCopied = new HashSet<string> { "<gameObject>k__BackingField", "children", "parentTransform", "awoken", "started", "live", "coroutines" };
         static object Remap(object v, Dictionary<Object, Object> map)
         {
             if (v is Object o) return map.TryGetValue(o, out var n) ? n : o;
@@ -264,16 +264,15 @@ namespace UnityEngine
     public class Behaviour : Component
     {
         bool enabledFlag = true;
-        internal bool awoken, started;
+        internal bool awoken, started, live;
         public bool enabled
         {
             get => enabledFlag;
             set
             {
-                if (enabledFlag == value) return;
                 enabledFlag = value;
-                if (!awoken || !gameObject.activeInHierarchy) return;
-                Engine.Send(this, value ? "OnEnable" : "OnDisable");
+                if (value && awoken && gameObject.activeInHierarchy) Activate();
+                else if (!value) Deactivate();
             }
         }
         public bool isActiveAndEnabled => enabledFlag && gameObject != null && gameObject.activeInHierarchy;
@@ -286,12 +285,18 @@ namespace UnityEngine
                 if (this is MonoBehaviour m) Engine.BeforeAwake?.Invoke(m);
                 Engine.Send(this, "Awake");
             }
-            if (enabledFlag && gameObject.activeInHierarchy) Engine.Send(this, "OnEnable");
+            if (enabledFlag && !live && gameObject.activeInHierarchy)
+            {
+                live = true;
+                Engine.Send(this, "OnEnable");
+            }
         }
         internal void Deactivate()
         {
-            if (awoken && enabledFlag) Engine.Send(this, "OnDisable");
-            if (this is MonoBehaviour m) m.StopAllCoroutines();
+            if (!live) return;
+            live = false;
+            Engine.Send(this, "OnDisable");
+            if (!gameObject.activeInHierarchy && this is MonoBehaviour m) m.StopAllCoroutines();
         }
     }
 

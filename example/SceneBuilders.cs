@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Builds a scene by name, as the engine would load it: one builder for StartScene, one for
+/// Credits, and one shared by every area of Scenes.
+/// </summary>
+public static partial class SceneBuilders
+{
+    public static void Build(string name)
+    {
+        switch (name)
+        {
+            case "StartScene": BuildStartScene(); break;
+            default: throw new ArgumentException("no scene " + name);
+        }
+    }
+
+    /// <summary>A new object, named, with the given components, under an optional parent.</summary>
+    public static GameObject Make(string name, GameObject parent, params Type[] components)
+    {
+        var go = new GameObject(name);
+        if (parent != null) go.transform.SetParent(parent.transform, false);
+        foreach (var c in components) go.AddComponent(c);
+        return go;
+    }
+}
