@@ -60,7 +60,7 @@ public static class Host
                 case "load": Application.LoadLevel(words[1]); Engine.Frame(); break;
                 case "call": Call(Active(words[1]), words.Length > 2 ? words[2] : null); break;
                 case "click": Click(words[1], words.Length > 2 ? int.Parse(words[2]) : 1); break;
-                case "set": Set(Active(words[1]), words[2]); break;
+                case "set": Set(Active(words[1]), words.Length > 2 ? words[2] : ""); break;
                 case "press": Input.Press(words[1]); break;
                 case "axis": Input.SetAxis(words[1], float.Parse(words[2], CultureInfo.InvariantCulture)); break;
                 case "wait": Wait(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
@@ -116,7 +116,7 @@ public static class Host
         if (type == typeof(string)) return value;
         if (type == typeof(bool)) return bool.Parse(value);
         if (type.IsEnum) return Enum.Parse(type, value);
-        if (type == typeof(GameObject)) return Active(value);
+        if (type == typeof(GameObject)) return Any(value);
         return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
     }
 
@@ -146,10 +146,13 @@ public static class Host
         return text.ToString();
     }
 
+    /// <summary>The active object of that name, else an inactive one, as a scene reference would.</summary>
+    static GameObject Any(string name)
+        => GameObject.Find(name) ?? Engine.AllObjects().FirstOrDefault(o => o.name == name) ?? throw new ArgumentException("no object " + name);
+
     public static string ShowObject(string name)
     {
-        var g = GameObject.Find(name) ?? Engine.AllObjects().FirstOrDefault(o => o.name == name)
-            ?? throw new ArgumentException("no object " + name);
+        var g = Any(name);
         var text = new StringWriter();
         text.WriteLine($"{g.name}: {(g.activeInHierarchy ? "active" : "inactive")}");
         foreach (var c in g.GetComponents<Component>())

@@ -24,4 +24,18 @@ public static partial class SceneBuilders
         foreach (var c in components) go.AddComponent(c);
         return go;
     }
+
+    /// <summary>
+    /// Fills the named fields of a script with new objects named after them under a parent, each
+    /// carrying the field's component.
+    /// </summary>
+    public static void Place(object owner, GameObject parent, params string[] fields)
+    {
+        foreach (var name in fields)
+        {
+            var field = owner.GetType().GetField(name);
+            var child = Make(name, parent);
+            field.SetValue(owner, field.FieldType == typeof(GameObject) ? child : child.AddComponent(field.FieldType));
+        }
+    }
 }
