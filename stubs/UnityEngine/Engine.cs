@@ -41,8 +41,6 @@ namespace UnityEngine
         public static void Frame()
         {
             Time.time += FrameTime;
-            Time.unscaledTime += FrameTime;
-            Time.frameCount++;
             Input.BeginFrame();
             var behaviours = AllObjects().Where(g => g.activeInHierarchy)
                 .SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled && b.awoken).ToList();
@@ -84,11 +82,12 @@ namespace UnityEngine
             if (o.destroyed) return;
             if (o is GameObject go)
             {
-                if (go.activeInHierarchy) go.DeactivateTree();
+                go.DeactivateTree();
                 foreach (var child in go.transform.children.ToList()) DestroyNow(child.gameObject);
-                foreach (var c in go.components.ToList()) DestroyNow(c);
+                foreach (var b in go.components.OfType<Behaviour>()) if (b.awoken) Send(b, "OnDestroy");
                 go.transform.parentTransform?.children.Remove(go.transform);
                 roots.Remove(go);
+                foreach (var c in go.components) c.destroyed = true;
                 go.destroyed = true;
             }
             else if (o is Component c)

@@ -51,8 +51,6 @@ namespace UnityEngine
             GameObject go = o as GameObject ?? ((Component)o).gameObject;
             go.transform.root.gameObject.keep = true;
         }
-        public static T FindObjectOfType<T>() where T : Object
-            => Engine.AllObjects().SelectMany(g => g.components).OfType<T>().FirstOrDefault(c => (c as Component).gameObject.activeInHierarchy);
     }
 
     public class GameObject : Object
@@ -61,7 +59,6 @@ namespace UnityEngine
         internal bool activeSelfFlag = true, keep, prefab;
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
         internal GameObject(string name, bool inScene)
         {
@@ -75,7 +72,6 @@ namespace UnityEngine
         public GameObject gameObject => this;
         public bool activeSelf => activeSelfFlag;
         public bool activeInHierarchy => !destroyed && !prefab && activeSelfFlag && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public bool inScene => !prefab;
 
         public void SetActive(bool value)
         {
@@ -139,8 +135,6 @@ namespace UnityEngine
             }
             return null;
         }
-        public static GameObject FindWithTag(string tag) => Engine.AllObjects().FirstOrDefault(g => g.activeInHierarchy && g.tag == tag);
-        public bool CompareTag(string t) => tag == t;
 
         internal static GameObject CloneTree(GameObject source, Transform parent, Dictionary<Object, Object> map)
         {
@@ -203,7 +197,6 @@ namespace UnityEngine
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
-        public bool CompareTag(string t) => gameObject.tag == t;
     }
 
     public class Transform : Component, IEnumerable
@@ -212,7 +205,7 @@ namespace UnityEngine
         internal Transform parentTransform;
         public Vector3 position, localPosition, localScale = new Vector3(1, 1, 1);
 
-        public Transform parent { get => parentTransform; set => SetParent(value); }
+        public Transform parent => parentTransform;
         public Transform root => parentTransform == null ? this : parentTransform.root;
         public int childCount => children.Count;
         public Transform GetChild(int i) => children[i];
@@ -235,13 +228,6 @@ namespace UnityEngine
             parentTransform.children.Remove(this);
             parentTransform.children.Add(this);
         }
-        public void SetAsFirstSibling()
-        {
-            if (parentTransform == null) return;
-            parentTransform.children.Remove(this);
-            parentTransform.children.Insert(0, this);
-        }
-        public int GetSiblingIndex() => parentTransform == null ? 0 : parentTransform.children.IndexOf(this);
         public Transform Find(string path)
         {
             Transform t = this;
@@ -312,25 +298,12 @@ namespace UnityEngine
             co.Step();
             return co;
         }
-        public Coroutine StartCoroutine(string methodName)
-            => StartCoroutine((IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null));
         public void StopCoroutine(Coroutine co) { if (co != null) co.done = true; }
         public void StopCoroutine(IEnumerator routine) { foreach (var co in coroutines) if (co.Runs(routine)) co.done = true; }
         public void StopAllCoroutines() { foreach (var co in coroutines) co.done = true; coroutines.Clear(); }
-        public void Invoke(string methodName, float delay) => StartCoroutine(InvokeLater(methodName, delay));
-        IEnumerator InvokeLater(string methodName, float delay)
-        {
-            yield return new WaitForSeconds(delay);
-            Engine.Send(this, methodName);
-        }
-        public static void print(object message) => Debug.Log(message);
     }
 
     [AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class TextAreaAttribute : Attribute { public TextAreaAttribute() { } public TextAreaAttribute(int min, int max) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string tip) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-    [AttributeUsage(AttributeTargets.Class)] public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
 }

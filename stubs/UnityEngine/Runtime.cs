@@ -12,8 +12,7 @@ namespace UnityEngine
 {
     public static class Time
     {
-        public static float time, unscaledTime;
-        public static int frameCount;
+        public static float time;
         public static float deltaTime => Engine.FrameTime;
     }
 
@@ -53,8 +52,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
-        public static void LogWarning(object message) => Console.WriteLine(message);
-        public static void LogError(object message) => Console.WriteLine(message);
         public static void LogException(Exception e) => Console.WriteLine(e);
     }
 
@@ -93,7 +90,6 @@ namespace UnityEngine
             => Prefs.TryGetValue(key, out var v) && v is JsonValue j && j.TryGetValue(out float f) ? f : defaultValue;
         public static string GetString(string key, string defaultValue = "")
             => Prefs.TryGetValue(key, out var v) && v is JsonValue j && j.TryGetValue(out string s) ? s : defaultValue;
-        public static void DeleteKey(string key) => Prefs.Remove(key);
         public static void DeleteAll() => Prefs.Clear();
         public static void Save()
         {
@@ -195,7 +191,6 @@ namespace UnityEngine
     {
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) : this(x, y, 0) { }
         public static Vector3 zero => new Vector3(0, 0, 0);
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public override string ToString() => $"({x}, {y}, {z})";
@@ -232,27 +227,22 @@ namespace UnityEngine
     {
         public float volume = 1f, pitch = 1f;
         public AudioClip clip;
-        public bool loop, mute;
+        public bool loop;
         public bool isPlaying { get; private set; }
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
-        public void PlayOneShot(AudioClip c) { }
     }
 
     /// <summary>Keeps its parameters so they can be read back; nothing animates.</summary>
     public class Animator : Behaviour
     {
         public readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
-        public float speed = 1f;
         public void SetBool(string name, bool value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
         public void SetTrigger(string name) => parameters[name] = "trigger";
         public void ResetTrigger(string name) => parameters.Remove(name);
         public void SetFloat(string name, float value) => parameters[name] = value;
         public float GetFloat(string name) => parameters.TryGetValue(name, out var v) && v is float f ? f : 0f;
-        public void SetInteger(string name, int value) => parameters[name] = value;
-        public int GetInteger(string name) => parameters.TryGetValue(name, out var v) && v is int i ? i : 0;
         public void Play(string state) => parameters["state"] = state;
     }
 

@@ -20,8 +20,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> calls = new List<UnityAction>();
         public void AddListener(UnityAction call) => calls.Add(call);
-        public void RemoveListener(UnityAction call) => calls.Remove(call);
-        public void RemoveAllListeners() => calls.Clear();
         public void Invoke() { foreach (var c in calls.ToList()) c(); }
     }
 
@@ -29,8 +27,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) => calls.Add(call);
-        public void RemoveListener(UnityAction<T0> call) => calls.Remove(call);
-        public void RemoveAllListeners() => calls.Clear();
         public void Invoke(T0 arg0) { foreach (var c in calls.ToList()) c(arg0); }
     }
 }
@@ -60,7 +56,6 @@ namespace UnityEngine.EventSystems
         static EventSystem currentSystem;
         public static EventSystem current { get => currentSystem; set => currentSystem = value; }
         public GameObject currentSelectedGameObject { get; private set; }
-        public GameObject firstSelectedGameObject;
 
         void OnEnable() { if (currentSystem == null) currentSystem = this; }
         void OnDisable() { if (currentSystem == this) currentSystem = null; }
@@ -111,7 +106,6 @@ namespace UnityEngine.UI
     {
         public string text = "";
         public TextAnchor alignment;
-        public int fontSize = 14;
     }
 
     public class Image : Graphic
@@ -130,8 +124,7 @@ namespace UnityEngine.UI
     {
         public bool interactable = true;
         public Navigation navigation;
-        public Graphic targetGraphic;
-        public Image image => targetGraphic as Image ?? GetComponent<Image>();
+        public Image image => GetComponent<Image>();
         public void Select() => EventSystem.current?.SetSelectedGameObject(gameObject);
     }
 
@@ -162,7 +155,6 @@ namespace UnityEngine.UI
 
     public class ToggleGroup : UIBehaviour
     {
-        public bool allowSwitchOff;
         IEnumerable<Toggle> Toggles => Engine.AllObjects().SelectMany(g => g.GetComponents<Toggle>()).Where(t => t.group == this);
         internal void TurnOthersOff(Toggle on) { foreach (var t in Toggles.Where(t => t != on && t.isOn).ToList()) t.isOn = false; }
         public void SetAllTogglesOff() { foreach (var t in Toggles.Where(t => t.isOn).ToList()) t.isOn = false; }
@@ -173,7 +165,6 @@ namespace UnityEngine.UI
         public class SliderEvent : UnityEvent<float> { }
         public SliderEvent onValueChanged = new SliderEvent();
         public float minValue = 0f, maxValue = 1f;
-        public bool wholeNumbers;
         float current;
         public float value
         {
@@ -181,7 +172,6 @@ namespace UnityEngine.UI
             set
             {
                 float v = Math.Clamp(value, minValue, maxValue);
-                if (wholeNumbers) v = MathF.Round(v);
                 if (v == current) return;
                 current = v;
                 onValueChanged.Invoke(v);
@@ -213,7 +203,6 @@ namespace UnityEngine.UI
         public class SubmitEvent : UnityEvent<string> { }
         public OnChangeEvent onValueChanged = new OnChangeEvent();
         public SubmitEvent onEndEdit = new SubmitEvent();
-        public int characterLimit;
         string current = "";
         public string text
         {
@@ -221,7 +210,6 @@ namespace UnityEngine.UI
             set
             {
                 string v = value ?? "";
-                if (characterLimit > 0 && v.Length > characterLimit) v = v.Substring(0, characterLimit);
                 if (v == current) return;
                 current = v;
                 onValueChanged.Invoke(v);
@@ -235,6 +223,6 @@ namespace UnityEngine
     public class CanvasGroup : Behaviour
     {
         public float alpha = 1f;
-        public bool interactable = true, blocksRaycasts = true;
+        public bool interactable = true;
     }
 }
