@@ -86,8 +86,8 @@ namespace UnityEngine
             {
                 if (go.activeInHierarchy) go.DeactivateTree();
                 foreach (var child in go.transform.children.ToList()) DestroyNow(child.gameObject);
-                foreach (var c in go.components.ToList()) DestroyNow(c);
                 go.transform.parentTransform?.children.Remove(go.transform);
+                foreach (var c in go.components.ToList()) DestroyNow(c);
                 roots.Remove(go);
                 go.destroyed = true;
             }
