@@ -71,6 +71,15 @@ namespace UnityEngine
             if (inScene) Engine.roots.Add(this);
         }
 
+        /// <summary>For the host: takes a new root object out of the scene as a prefab template, so
+        /// it and the children added to it get no messages and are not found.</summary>
+        public GameObject AsPrefab()
+        {
+            Engine.roots.Remove(this);
+            prefab = true;
+            return this;
+        }
+
         public Transform transform => (Transform)components[0];
         public GameObject gameObject => this;
         public bool activeSelf => activeSelfFlag;
