@@ -90,6 +90,10 @@ public static class Host
     static GameObject Active(string name)
         => GameObject.Find(name) ?? throw new ArgumentException("no active object " + name);
 
+    /// <summary>The active object of that name, else an inactive one (a panel that a button opens).</summary>
+    static GameObject Named(string name)
+        => GameObject.Find(name) ?? Engine.AllObjects().FirstOrDefault(o => o.name == name) ?? throw new ArgumentException("no object " + name);
+
     static void Call(GameObject target, string arg)
     {
         string[] parts = arg == null ? new string[0] : arg.Split(' ', 2);
@@ -116,7 +120,7 @@ public static class Host
         if (type == typeof(string)) return value;
         if (type == typeof(bool)) return bool.Parse(value);
         if (type.IsEnum) return Enum.Parse(type, value);
-        if (type == typeof(GameObject)) return Active(value);
+        if (type == typeof(GameObject)) return Named(value);
         return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
     }
 
@@ -148,8 +152,7 @@ public static class Host
 
     public static string ShowObject(string name)
     {
-        var g = GameObject.Find(name) ?? Engine.AllObjects().FirstOrDefault(o => o.name == name)
-            ?? throw new ArgumentException("no object " + name);
+        var g = Named(name);
         var text = new StringWriter();
         text.WriteLine($"{g.name}: {(g.activeInHierarchy ? "active" : "inactive")}");
         foreach (var c in g.GetComponents<Component>())

@@ -12,7 +12,7 @@ public static partial class SceneBuilders
         switch (name)
         {
             case "StartScene": BuildStartScene(); break;
-            default: throw new ArgumentException("no scene " + name);
+            default: if (Enum.TryParse(name, out Scenes s) && s != Scenes.Credits) BuildArea(s); else throw new ArgumentException("no scene " + name); break;
         }
     }
 
