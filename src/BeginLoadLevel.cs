@@ -203,6 +203,10 @@ public class BeginLoadLevel : MonoBehaviour, IAudioFade
     public void SetDefaultParametersForSpecialValues()
     {
         GameState.isPaused = false;
+        // Static state outlives the scene it was set in, such as an exit from a menu pop-up.
+        GameState.state = GameState.States.Loading;
+        GameState.menuState = GameState.MenuStates.NotInMenu;
+        GameState.sendingText = false;
     }
 
     /// <summary>
