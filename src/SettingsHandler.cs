@@ -575,6 +575,8 @@ public class SettingsHandler : MonoBehaviour
 	//Save button
 	public void SaveGame()
 	{
+		DataContainer.PlayTime = TimeController.playtime;
+		DataContainer.TotalPlayTime = TimeController.totalPlaytime;
 		DataContainer.SaveGame(false);
 	}
 
