@@ -67,6 +67,8 @@ public class AreaTests
     {
         NewSave();
         EnterArea();
+        Assert.Equal("trigger", Get<Animator>("Stranger").parameters["Appear"]);
+        Assert.True(Get<AudioSource>("backgroundSfx").isPlaying);
         Run("press Continue", "wait 0.1", "press Continue", "wait 0.04");   // a second press ends the typing
         Assert.Equal("At last you wake, Mira.", Text("mainText"));
         Assert.Equal(1, Get<CanvasGroup>("speakerPanel").alpha);
@@ -78,6 +80,7 @@ public class AreaTests
         Assert.Equal("Keep it close, Mira.", Text("mainText"));
         Next(2);
         Assert.Equal(9, DataContainer.DataVariableIntegersDictionary[DataVariableIntegers.health]);
+        Assert.Equal("trigger", Get<Animator>("screenEffectAnimator").parameters["TakeDamage"]);
         Next();   // hurt, so the branch goes to the fight
         Assert.Equal("Mira strikes back, and the Stranger falls.", Text("mainText"));
         Assert.True(GameObject.Find("bloodSplatCloakedMan").activeSelf);
