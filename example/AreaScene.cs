@@ -81,8 +81,7 @@ public static partial class SceneBuilders
         var first = Script<LoadFirstDialogueBlock>();
         first.dialogueContainer = container;
         Items item = (Items)(int)scene;
-        var blocks = Dialogue(scene, item);
-        first.dialogueBlocks = new List<DialogueBlock> { blocks[0], blocks[1] };
+        first.dialogueBlocks = AreaDialogue(scene, item).ToList();
         first.conditionList = new List<ConditionList> { Conditions(first.gameObject, Has(item)), Conditions(first.gameObject) };
 
         foreach (var t in new[] { typeof(TimeController), typeof(PopInHelper), typeof(PlatformController), typeof(ControllerDetector),
@@ -95,7 +94,7 @@ public static partial class SceneBuilders
     /// then the first visit, whose lines reach the item get, skippable, showable-if, speaker,
     /// the additional cases and a branch on health.
     /// </summary>
-    static DialogueBlock[] Dialogue(Scenes scene, Items item)
+    static DialogueBlock[] AreaDialogue(Scenes scene, Items item)
     {
         string place = Localization.GetLocalizedAreaName(scene);
         var quiet = Block("Quiet", ("The " + place + " is quiet.", null));
