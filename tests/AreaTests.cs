@@ -13,7 +13,7 @@ public class AreaTests
     [Fact]
     public void Job2ContinueLoadsTheSavedAreaAndNewGameStartsOver()
     {
-        NewSave(change: () => { DataContainer.Area = Scenes.Church; DataContainer.ItemsDictionary[Items.Hatchet] = true; });
+        NewSave(change: () => { DataContainer.Area = Scenes.Church; DataContainer.ItemsDictionary[Items.StaffOfConfidence] = true; });
         // The title's loader, as its animation event calls it.
         Engine.SceneBuilder = name =>
         {
@@ -22,10 +22,12 @@ public class AreaTests
         };
         Run("load StartScene", "call Title TitleScreenLoadLevel", "wait 3");
         Assert.Equal("Church", Application.loadedLevelName);
+        PlayArea();   // the area's item is held, so the return visit's block is the first
+        Assert.Equal("Mira is back in the Church.", Text("mainText"));
 
         Run("load StartScene", "call Title NewGame", "call Title TitleScreenLoadLevel", "wait 3");
         Assert.Equal("DarkDungeon", Application.loadedLevelName);
-        Assert.False(DataContainer.ItemsDictionary[Items.Hatchet]);
+        Assert.False(DataContainer.ItemsDictionary[Items.StaffOfConfidence]);
         PlayArea();
         Assert.Equal("Mira wakes up in the Dark Dungeon. Someone is watching.", Text("mainText"));
     }
@@ -160,17 +162,9 @@ public class AreaTests
     [Fact]
     public void TheSaveButtonKeepsThePlayTimeSoFar()
     {
-        string file = NewSave();
+        NewSave();
         Run("load DarkDungeon", "wait 3", "call SettingsHandler SaveGame");
         PlayerPrefs.Reload();
         Assert.Equal(2, PlayerPrefs.GetInt("playtime"));
-    }
-
-    [Fact]
-    public void AReturnVisitStartsWithItsOwnBlock()
-    {
-        NewSave(change: () => DataContainer.ItemsDictionary[Items.Hatchet] = true);
-        EnterArea();
-        Assert.Equal("Mira is back in the Dark Dungeon.", Text("mainText"));
     }
 }
