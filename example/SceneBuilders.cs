@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -12,7 +13,7 @@ public static partial class SceneBuilders
         switch (name)
         {
             case "StartScene": BuildStartScene(); break;
-            default: throw new ArgumentException("no scene " + name);
+            default: if (Enum.TryParse(name, out Scenes s) && s != Scenes.Credits) BuildArea(s); else throw new ArgumentException("no scene " + name); break;
         }
     }
 
@@ -26,16 +27,16 @@ public static partial class SceneBuilders
     }
 
     /// <summary>
-    /// Fills the named fields of a script with new objects named after them under a parent, each
-    /// carrying the field's component.
+    /// Fills the named fields of a script (names may also be given split by spaces) with new
+    /// objects named after them under a parent, where the scene nests them, each carrying the
+    /// field's component.
     /// </summary>
-    public static void Place(object owner, GameObject parent, params string[] fields)
-    {
-        foreach (var name in fields)
+    public static GameObject[] Place(object owner, GameObject parent, params string[] fields)
+        => fields.SelectMany(f => f.Split(' ')).Select(name =>
         {
             var field = owner.GetType().GetField(name);
             var child = Make(name, parent);
             field.SetValue(owner, field.FieldType == typeof(GameObject) ? child : child.AddComponent(field.FieldType));
-        }
-    }
+            return child;
+        }).ToArray();
 }
