@@ -22,10 +22,8 @@ namespace UnityEngine
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
 
-        public static T Instantiate<T>(T original) where T : Object => (T)Instantiate(original, null);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent);
-        public static Object Instantiate(Object original) => Instantiate(original, null);
-        static Object Instantiate(Object original, Transform parent)
+        public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
+        public static Object Instantiate(Object original)
         {
             GameObject source = original as GameObject ?? ((Component)original).gameObject;
             var map = new Dictionary<Object, Object>();
@@ -35,7 +33,6 @@ namespace UnityEngine
             copy.name = source.name + "(Clone)";
             foreach (var pair in map.ToList())
                 if (pair.Key is Component c) GameObject.CopyFields(c, (Component)pair.Value, map);
-            if (parent != null) copy.transform.SetParent(parent, false);
             Engine.building = building;
             copy.ActivateTree();
             return map[original];
