@@ -125,7 +125,6 @@ namespace UnityEngine.UI
         public bool interactable = true;
         public Navigation navigation;
         public Image image => GetComponent<Image>();
-        public void Select() => EventSystem.current?.SetSelectedGameObject(gameObject);
     }
 
     public class Button : Selectable
