@@ -91,7 +91,7 @@ public static partial class SceneBuilders
 
     /// <summary>
     /// The area's dialogue blocks: first the return visit (chosen when the area's item is held),
-    /// then the first visit, whose lines reach the item get, skippable, showable-if, speaker,
+    /// then the first visit (opened by the area's own job where it has one), whose lines reach the item get, skippable, showable-if, speaker,
     /// the additional cases and a branch on health.
     /// </summary>
     static DialogueBlock[] AreaDialogue(Scenes scene, Items item)
@@ -140,7 +140,19 @@ public static partial class SceneBuilders
             }));
         foreach (var block in new[] { quiet, again, calm, fight })
             block.dialogues.Last().nextDialogueBlock = quiet.gameObject;
-        return new[] { again, opening };
+        return new[] { again, AreaJob(scene, opening) ?? opening };
+    }
+
+    /// <summary>
+    /// The block that opens the first visit of an area with a job of its own (a minigame, a choice,
+    /// a way out), its lines leading on to the opening; null for an area without one.
+    /// </summary>
+    static DialogueBlock AreaJob(Scenes scene, DialogueBlock opening)
+    {
+        switch (scene)
+        {
+            default: return null;
+        }
     }
 
     /// <summary>A dialogue block prefab whose lines follow one another; each line may set its cases.</summary>
