@@ -4,6 +4,7 @@ using System.Linq;
 using ObmeRia.BookOfRegrets.Data;
 using ObmeRia.BookOfRegrets.ItemData;
 using ObmeRia.BookOfRegrets.Localizing;
+using ObmeRia.BookOfRegrets.Minigames.ControlRoom;
 using ObmeRia.BookOfRegrets.PlatformDependent;
 using ObmeRia.BookOfRegrets.PrefabObjects;
 using ObmeRia.VisualNovel.Dialogues;
@@ -151,8 +152,40 @@ public static partial class SceneBuilders
     {
         switch (scene)
         {
+            case Scenes.ControlRoom: return ControlRoomJob(opening);
             default: return null;
         }
+    }
+
+    /// <summary>
+    /// The Control Room's code panel: the minigame holding the canvas it copies, and a block for
+    /// each way it ends, each leading on to the opening.
+    /// </summary>
+    static DialogueBlock ControlRoomJob(DialogueBlock opening)
+    {
+        var game = new GameObject("ControlRoomMinigame").AsPrefab().AddComponent<ControlRoomMinigame>();
+        var canvas = game.ControlRoomMinigameCanvas = Make("ControlRoomMinigameCanvas", game.gameObject, typeof(ControlRoomMinigameRefs));
+        var panel = canvas.GetComponent<ControlRoomMinigameRefs>();
+        Place(panel, Place(panel, canvas, "ControlsInfoPanel")[0],
+            "PressButtonImage BackspaceImage ExitMinigameImage PressButtonText BackspaceText ExitMinigameText");
+        var ends = new[]
+        {
+            Block("Door", ("Far below, the door to the Furnace grinds open.", null)),
+            Block("Orb", ("A hatch opens and an orb rolls out to *.", null)),
+            Block("Cache", ("A wall panel slides aside on a hidden cache.", null)),
+            Block("Alarm", ("An alarm wails through the Control Room.", null)),
+            Block("Leave", ("* steps away from the panel.", null)),
+        };
+        foreach (var end in ends)
+            end.dialogues.Last().nextDialogueBlock = opening.gameObject;
+        game.DialogueBlock3219 = ends[0].gameObject;
+        game.DialogueBlock1337 = ends[1].gameObject;
+        game.DialogueBlock6969 = ends[2].gameObject;
+        game.DialogueBlockThreeFails = ends[3].gameObject;
+        game.dialogueBlockFailure = ends[4].gameObject;
+        return Block("ControlRoom",
+            ("A control panel hums against the wall of the Control Room.", null),
+            ("...", d => { d.specialCase = SpecialCase.Minigame; d.minigame = game.gameObject; }));
     }
 
     /// <summary>A dialogue block prefab whose lines follow one another; each line may set its cases.</summary>
