@@ -13,6 +13,7 @@ public static partial class SceneBuilders
         switch (name)
         {
             case "StartScene": BuildStartScene(); break;
+            case "Credits": BuildCredits(); break;
             default: if (Enum.TryParse(name, out Scenes s) && s != Scenes.Credits) BuildArea(s); else throw new ArgumentException("no scene " + name); break;
         }
     }
