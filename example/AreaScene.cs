@@ -151,6 +151,31 @@ public static partial class SceneBuilders
     {
         switch (scene)
         {
+            case Scenes.TortureChamber:
+                return Block("Passage",
+                    ("Chains hang from the walls of the Torture Chamber.", null),
+                    ("* pulls a rope from the rack.", d => { d.specialCase = SpecialCase.ItemGet; d.getItem = Items.Rope; }),
+                    ("Behind the rack, a passage leads down.", null),
+                    ("...", d => { d.specialCase = SpecialCase.SceneChange; d.goToScene = Scenes.HiddenRoom; }));
+            case Scenes.HiddenRoom:
+                var climb = Block("Climb",
+                    ("* ties the rope and climbs out into the light.", null),
+                    ("...", d => { d.specialCase = SpecialCase.SpecialSceneChange; d.specialSceneChangeCase = SpecialSceneChangeCase.EndingBOR; d.goToScene = Scenes.Credits; }));
+                var fall = Block("Fall",
+                    ("* slips and falls into the dark.", null),
+                    ("...", d => d.specialCase = SpecialCase.GameOver));
+                return Block("Pit",
+                    ("The passage ends at a deep pit in the Hidden Room.", null),
+                    ("...", d =>
+                    {
+                        d.specialCase = SpecialCase.Branch;
+                        d.branchList = d.gameObject.AddComponent<BranchList>();
+                        d.branchList.branchList = new List<Branch>
+                        {
+                            new Branch { conditionList = Conditions(d.gameObject, Has(Items.Rope)), goToDialogueBlock = climb.gameObject },
+                            new Branch { goToDialogueBlock = fall.gameObject },
+                        };
+                    }));
             default: return null;
         }
     }
