@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ObmeRia.BookOfRegrets.BORAchievements;
 using ObmeRia.BookOfRegrets.Data;
 using ObmeRia.BookOfRegrets.ItemData;
 using ObmeRia.BookOfRegrets.Localizing;
@@ -115,7 +116,7 @@ public static partial class SceneBuilders
                 d.audible = new AudioClip { name = "Dripping" };
                 d.isBackgroundSfx = true;
             }),
-            ("At last you wake, *.", d => d.speakerEN = "Stranger"),
+            ("At last you wake, *.", d => { d.speakerEN = "Stranger"; d.achievementCase = AchievementCase.CheckForUnlock; d.checkForAchievement = AchievementTitles.AchHealthNut; }),
             ("* takes what lay at the Stranger's feet.", d => { d.specialCase = SpecialCase.ItemGet; d.getItem = item; }),
             ("There is nothing left to take.", d => { d.specialCase = SpecialCase.Skippable; d.skipOnCondition = Conditions(d.gameObject, Has(item)); }),
             ("Keep it close, *.", d => { d.speakerEN = "Stranger"; d.specialCase = SpecialCase.ShowableIf; d.skipOnCondition = Conditions(d.gameObject, Has(item)); }),

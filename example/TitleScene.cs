@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ObmeRia.BookOfRegrets.BORAchievements;
 using ObmeRia.BookOfRegrets.Localizing;
 using ObmeRia.BookOfRegrets.PlatformDependent;
 using ObmeRia.BookOfRegrets.UIHelper;
@@ -90,7 +91,12 @@ public static partial class SceneBuilders
         Place(localizer, title.ConfirmOverwriteSavePanel, "ConfirmOverwriteText", "ConfirmOverwriteYesButtonText", "ConfirmOverwriteCancelButtonText");
         Place(localizer, title.FakeConfirmNewGamePanel, "FakeConfirmNewGameText", "FakeConfirmNewGameNoText", "FakeConfirmNewGameYesText");
         Place(title, achievementsPanel, "AchievementsContent", "AchievementsUnlockedCountText", "AchievementsScrollbar", "AchievementsFirstTimeBlocker");
-        Place(localizer, achievementsPanel, "AchievementsPanelText", "ScrollAchievementsText", "AchievementsFirstTimeText",
+        var slot = new GameObject("AchievementDisplayObject").AsPrefab();
+        Place(slot.AddComponent<AchievementDisplayObject>(), slot, "AchievementImage AchievementNameText AchievementDescriptionText AchievementLock");
+        title.AchievementDisplayObjectPrefab = slot;
+        Place(localizer, title.AchievementsFirstTimeBlocker, "AchievementsFirstTimeText");
+        title.AchievementsFirstTimeBlocker.SetActive(false);   // shown by the code to a first-time player only
+        Place(localizer, achievementsPanel, "AchievementsPanelText", "ScrollAchievementsText",
             "GooglePlayLeaderboardsText", "GooglePlayAchievementsText", "IOSLeaderboardsText", "IOSAchievementsText", "CloseAchievementsPanelButtonText");
         // The rest of the labels belong to the options and the new-game confirmation, both closed.
         Place(localizer, optionsPanel, typeof(TitleTextLocalizer).GetFields().Where(f => f.FieldType == typeof(Text) && f.GetValue(localizer) == null).Select(f => f.Name).ToArray());
