@@ -120,6 +120,6 @@ public static partial class SceneBuilders
         Make("TitleTextRandomizer", canvas, typeof(TitleTextRandomizer));
         title.IOSFunctions = Make("iOSSpecialFunctions", null, typeof(iOSSpecialFunctions)).GetComponent<iOSSpecialFunctions>();
         title.GSFunctions = Make("GoogleSpecialFunctions", null, typeof(GoogleSpecialFunctions)).GetComponent<GoogleSpecialFunctions>();
-        Make("PremiumStore", null, typeof(Stores.PremiumStore));
+        Make("PremiumStore", null, typeof(Stores.PremiumStore)).GetComponent<Stores.PremiumStore>().titlePlatformController = platform;
     }
 }
