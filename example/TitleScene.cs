@@ -120,6 +120,7 @@ public static partial class SceneBuilders
         Make("TitleTextRandomizer", canvas, typeof(TitleTextRandomizer));
         title.IOSFunctions = Make("iOSSpecialFunctions", null, typeof(iOSSpecialFunctions)).GetComponent<iOSSpecialFunctions>();
         title.GSFunctions = Make("GoogleSpecialFunctions", null, typeof(GoogleSpecialFunctions)).GetComponent<GoogleSpecialFunctions>();
+        title.GSFunctions.TitleScreenAnimFunctions = title;
         Make("PremiumStore", null, typeof(Stores.PremiumStore)).GetComponent<Stores.PremiumStore>().titlePlatformController = platform;
     }
 }
