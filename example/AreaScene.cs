@@ -151,6 +151,16 @@ public static partial class SceneBuilders
     {
         switch (scene)
         {
+            case Scenes.Attic:
+                return Block("Attic",
+                    ("Dust hangs over the Attic. An old screen hums in the corner.", null),
+                    ("* reaches for the screen.", d => { d.specialCase = SpecialCase.Minigame; d.minigame = AtticIllusion(); }));
+            case Scenes.Church:
+                var whole = Block("WindowWhole", ("The window is whole again, and light falls on the altar.", d => d.nextDialogueBlock = opening.gameObject));
+                var left = Block("WindowLeft", ("* leaves the shards where they lie.", d => d.nextDialogueBlock = opening.gameObject));
+                return Block("Church",
+                    ("Shards of a stained-glass window lie under its empty frame.", null),
+                    ("* gathers the shards.", d => { d.specialCase = SpecialCase.Minigame; d.minigame = DragAndDropPuzzle(whole, left); }));
             default: return null;
         }
     }

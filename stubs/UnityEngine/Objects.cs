@@ -161,7 +161,7 @@ namespace UnityEngine
         }
 
         // Copies every field of a component to its clone, pointing references inside the cloned
-        // hierarchy at their clones; events get fresh holders of the same kind.
+        // hierarchy at their clones; events keep only their wired calls, pointed the same way.
         internal static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
         {
             for (Type t = from.GetType(); t != typeof(Component); t = t.BaseType)
@@ -175,7 +175,7 @@ namespace UnityEngine
         static object Remap(object v, Dictionary<Object, Object> map)
         {
             if (v is Object o) return map.TryGetValue(o, out var n) ? n : o;
-            if (v is Events.UnityEventBase e) return e.CloneEmpty();
+            if (v is Events.UnityEventBase e) return e.Clone(o => (Object)Remap(o, map));
             if (v is IList list && v.GetType().IsGenericType && !(v is Array))
             {
                 var copy = (IList)Activator.CreateInstance(v.GetType());
@@ -209,7 +209,9 @@ namespace UnityEngine
     {
         internal readonly List<Transform> children = new List<Transform>();
         internal Transform parentTransform;
-        public Vector3 position, localPosition, localScale = new Vector3(1, 1, 1);
+        public Vector3 localPosition, localScale = new Vector3(1, 1, 1);
+        /// <summary>The parents' offsets added up: nothing rotates or scales here.</summary>
+        public Vector3 position => parentTransform == null ? localPosition : parentTransform.position + localPosition;
 
         public Transform parent => parentTransform;
         public Transform root => parentTransform == null ? this : parentTransform.root;
@@ -244,7 +246,7 @@ namespace UnityEngine
             }
             return t;
         }
-        public void Translate(float x, float y, float z) { var by = new Vector3(x, y, z); position += by; localPosition += by; }
+        public void Translate(float x, float y, float z) => localPosition += new Vector3(x, y, z);
     }
 
     public class RectTransform : Transform

@@ -13,14 +13,24 @@ namespace UnityEngine.Events
 
     public abstract class UnityEventBase
     {
-        internal UnityEventBase CloneEmpty() => (UnityEventBase)Activator.CreateInstance(GetType());
+        internal readonly List<Delegate> persistent = new List<Delegate>();
+
+        /// <summary>A copy for a clone: the wired calls kept, each pointed by remap at its target's copy.</summary>
+        internal UnityEventBase Clone(Func<Object, Object> remap)
+        {
+            var copy = (UnityEventBase)Activator.CreateInstance(GetType());
+            foreach (var d in persistent) copy.persistent.Add(Delegate.CreateDelegate(d.GetType(), remap((Object)d.Target), d.Method));
+            return copy;
+        }
     }
 
     public class UnityEvent : UnityEventBase
     {
         readonly List<UnityAction> calls = new List<UnityAction>();
         public void AddListener(UnityAction call) => calls.Add(call);
-        public void Invoke() { foreach (var c in calls.ToList()) c(); }
+        /// <summary>For the host: a component's method wired as the inspector wires it, which Instantiate keeps.</summary>
+        public void AddPersistentListener(UnityAction call) => persistent.Add(call);
+        public void Invoke() { foreach (var c in persistent.Cast<UnityAction>().Concat(calls).ToList()) c(); }
     }
 
     public class UnityEvent<T0> : UnityEventBase
@@ -69,8 +79,16 @@ namespace UnityEngine.EventSystems
             selected?.GetComponent<EventTrigger>()?.Raise(EventTriggerType.Select);
         }
 
-        /// <summary>Nothing is drawn, so a ray at a point hits nothing.</summary>
-        public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults) { }
+        /// <summary>Every active graphic whose rect, centred on its position, holds the point; nothing is drawn, so none covers another.</summary>
+        public void RaycastAll(PointerEventData eventData, List<RaycastResult> raycastResults)
+        {
+            foreach (var g in Engine.AllObjects().Where(g => g.activeInHierarchy && g.GetComponent<UI.Graphic>() != null))
+            {
+                var t = (RectTransform)g.transform;
+                if (Math.Abs(eventData.position.x - t.position.x) < t.sizeDelta.x / 2 && Math.Abs(eventData.position.y - t.position.y) < t.sizeDelta.y / 2)
+                    raycastResults.Add(new RaycastResult { gameObject = g });
+            }
+        }
     }
 
     public enum EventTriggerType { PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, Drop, Scroll, UpdateSelected, Select, Deselect, Move, InitializePotentialDrag, BeginDrag, EndDrag, Submit, Cancel }

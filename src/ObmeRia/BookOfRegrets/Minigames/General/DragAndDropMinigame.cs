@@ -73,6 +73,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.General {
 
             dragAndDropMinigameRefs.SetUpRefs(numOfPieces, BackgroundImage, DADAreas, DADPieces);
             dragAndDropMinigameRefs.SetLocalizedText();
+            dragAndDropMinigameRefs.SetSoundVolumes();
             SetSoundVolumes();
 
            // Destroys the prefab reference field's object, not the instance created above.
