@@ -30,7 +30,8 @@ public static partial class SceneBuilders
         Make("ChoiceLayoutGroup", null);
         Script<BeginLoadLevel>().areaAudio = music;
         Script<LevelLoader>().AreaAudio = music;
-        Script<AudioHandler>().BGM = music;
+        var audio = Script<AudioHandler>();
+        audio.BGM = music;
         var labels = Script<TextLocalizer>();
 
         var menu = Script<AnimatorFunctions>();
@@ -61,9 +62,12 @@ public static partial class SceneBuilders
         Place(settings, journals, string.Join(" ", Enumerable.Range(1, 24).Select(i => "JournalEntry" + i)));
         Place(menu, journals, "journalsScrollbar");
         Place(labels, journals, "JournalsText CloseJournalsPanelText ScrollJournalsText");
-        Place(labels, Hidden("OptionsPanel"), "OptionsText MasterVolumeText BGMText SFXText VoiceVolumeText VoiceText VoiceOnText VoiceOffText " +
+        var options = Hidden("OptionsPanel");
+        Place(labels, options, "OptionsText MasterVolumeText BGMText SFXText VoiceVolumeText VoiceText VoiceOnText VoiceOffText " +
             "ControlTypeText TouchToggleText MouseToggleText KeyboardToggleText ControllerToggleText IconSetText LanguageText MenusPanel " +
             "MenusOnText MenusOffText CloseOptionsPanelText");
+        var platform = Script<PlatformController>();
+        BuildOptions(options, audio, platform, labels.LocalizeToLanguage);
         Place(labels, Hidden("ReturnToMainMenuPanel"), "ReturnToMainMenuWarningText ReturnYesText ReturnCancelText");
         var slot = new GameObject("ItemObject").AsPrefab();
         Place(slot.AddComponent<ItemObject>(), slot, "NewItemTextIndicator")[0].AddComponent<Text>().text = "New!";
@@ -84,8 +88,14 @@ public static partial class SceneBuilders
         first.dialogueBlocks = AreaDialogue(scene, item).ToList();
         first.conditionList = new List<ConditionList> { Conditions(first.gameObject, Has(item)), Conditions(first.gameObject) };
 
-        foreach (var t in new[] { typeof(TimeController), typeof(PopInHelper), typeof(PlatformController), typeof(ControllerDetector),
-            typeof(ControllerIconChanger), typeof(LoadingScreenAnimatorFunctions) })
+        var detector = Script<ControllerDetector>();
+        detector.ControllerToggle = platform.ControllerToggle;
+        detector.ControllerToggleGroup = platform.ControllerToggle.group;
+        var icons = Script<ControllerIconChanger>();
+        Place(icons, icons.gameObject, "TopLeftControllerImage TopRightControllerImage");
+        settings.TopLeftControllerImage = icons.TopLeftControllerImage;
+        settings.TopRightControllerImage = icons.TopRightControllerImage;
+        foreach (var t in new[] { typeof(TimeController), typeof(PopInHelper), typeof(LoadingScreenAnimatorFunctions) })
             Make(t.Name, null, t);
     }
 

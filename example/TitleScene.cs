@@ -51,13 +51,9 @@ public static partial class SceneBuilders
         var languageGroup = title.ChooseLanguageAtStartUpPanel.AddComponent<ToggleGroup>();
         foreach (Languages language in Enum.GetValues(typeof(Languages)))
         {
-            var toggle = Make("StartUpLanguage" + language + "Toggle", title.ChooseLanguageAtStartUpPanel, typeof(Toggle), typeof(ChangeToggleValue));
-            var change = toggle.GetComponent<ChangeToggleValue>();
-            change.ToggleData = ChangeToggleValue.ToggleInfo.Language;
-            change.ToggleNumber = (ChangeToggleValue.ToggleOption)((int)language + 1);
-            toggle.GetComponent<Toggle>().group = languageGroup;
-            toggle.GetComponent<Toggle>().onValueChanged.AddListener(on => change.SaveToggleChanges());
-            if (language == Languages.English) title.StartUpLanguageEnglishToggle = toggle.GetComponent<Toggle>();
+            var toggle = OptionToggle(Make("StartUpLanguage" + language + "Toggle", title.ChooseLanguageAtStartUpPanel), languageGroup,
+                ChangeToggleValue.ToggleInfo.Language, (int)language + 1);
+            if (language == Languages.English) title.StartUpLanguageEnglishToggle = toggle;
         }
 
         Place(title, title.EnterNamePanel, "PlayerNameInputField", "NameEntryFirstButton", "PleaseEnterAName", "PleaseDontEnter");
@@ -105,12 +101,16 @@ public static partial class SceneBuilders
         loading.AreaAudio = areaAudio;
         Make("LevelLoader", null, typeof(LevelLoader)).GetComponent<LevelLoader>().AreaAudio = areaAudio;
 
+        var audio = Make("TitleAudioHandler", null, typeof(TitleAudioHandler)).GetComponent<TitleAudioHandler>();
+        audio.BGM = areaAudio;
+        BuildOptions(optionsPanel, audio, platform, localizer.LocalizeToLanguage);
         var detector = Make("TitleControllerDetector", canvas, typeof(TitleControllerDetector)).GetComponent<TitleControllerDetector>();
         detector.titleScreenAnimatorFunctions = title;
         detector.ContinueButton = title.ContinueButton;
         detector.PressAnywhereToBeginText = title.PressAnywhereToBeginText;
+        detector.ControllerToggle = platform.ControllerToggle;
+        detector.ControllerToggleGroup = platform.ControllerToggle.group;
         Make("TitleControllerIconChanger", canvas, typeof(TitleControllerIconChanger));
-        Make("TitleAudioHandler", null, typeof(TitleAudioHandler)).GetComponent<TitleAudioHandler>().BGM = areaAudio;
         Make("TitleTextRandomizer", canvas, typeof(TitleTextRandomizer));
         title.IOSFunctions = Make("iOSSpecialFunctions", null, typeof(iOSSpecialFunctions)).GetComponent<iOSSpecialFunctions>();
         title.GSFunctions = Make("GoogleSpecialFunctions", null, typeof(GoogleSpecialFunctions)).GetComponent<GoogleSpecialFunctions>();

@@ -82,8 +82,8 @@ namespace ObmeRia.BookOfRegrets.UIHelper
                     Debug.Log("<color=red>Voice on/off not yet properly implemented.</color>");
                     break;
                 case ToggleInfo.ControlType:
-                    // The control type is read from GameSettings, while the other groups read from
-                    // DataContainer.
+                    // The control type is read from GameSettings, while the icon set and language
+                    // groups read from DataContainer.
                     switch (GameSettings.controlType)
                     {
                         case ControlTypes.TouchMode:
@@ -177,7 +177,7 @@ namespace ObmeRia.BookOfRegrets.UIHelper
                     break;
                 // The saved value true selects toggle One; false selects toggle Two.
                 case ToggleInfo.Menus:
-                    if (DataContainer.Menus)
+                    if (GameSettings.menus)
                     {
                         if (ToggleNumber == ToggleOption.One)
                         {
@@ -402,9 +402,6 @@ namespace ObmeRia.BookOfRegrets.UIHelper
                     }
                     break;
                 case ToggleInfo.Menus:
-                    // Only GameSettings.menus is written, while TurnOnIfSavedValue reads
-                    // DataContainer.Menus, so this choice may not show as selected when the menu
-                    // is reopened.
                     switch (ToggleNumber)
                     {
                         case ToggleOption.One:
