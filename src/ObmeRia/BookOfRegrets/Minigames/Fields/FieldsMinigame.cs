@@ -1007,6 +1007,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
                 this.succeed = false;
                 yield return new WaitForSeconds(END_MINIGAME_WAIT_TIME);
                 CleanupMinigameAndReturn();
+                yield break;
             }
             // Win Condition
             else
@@ -1035,8 +1036,8 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
             // Turn Execution
             this.handlingStatusEffect = false;
 
-            // A battle that just ended still reaches this point. The check at the top of
-            // TurnExecution on succeed is what stops a won battle from running another turn.
+            // A won battle still reaches this point. The check at the top of TurnExecution on
+            // succeed is what stops it from running another turn.
             if (endTurn)
             {
                 this.HandleCooldowns();
