@@ -151,6 +151,10 @@ public static partial class SceneBuilders
     {
         switch (scene)
         {
+            case Scenes.Fields: return MinigameJob("Battle", FieldsBattle(), opening, "The Stranger steps out of the tall grass, ready to fight.",
+                "The Stranger falls into the grass and does not rise.", "* collapses, and the Stranger walks away.");
+            case Scenes.Fields2: return MinigameJob("Game", Game("Cross the Fields"), opening, "A scarecrow dares * to a game.",
+                "* wins, and the scarecrow bows.", "* loses, and the scarecrow laughs.");
             default: return null;
         }
     }

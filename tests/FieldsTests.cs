@@ -1,0 +1,105 @@
+using System.Linq;
+using ObmeRia.BookOfRegrets.Data;
+using ObmeRia.BookOfRegrets.ItemData;
+using UnityEngine;
+using Xunit;
+using static SceneHelper;
+
+/// <summary>The Fields minigames: the general win/fail game and the battle, played through the example's scenes.</summary>
+public class FieldsTests
+{
+    [Fact]
+    public void Job29GeneralMinigameWinAndFailLeadToTheirBlocks()
+    {
+        NewSave();
+        EnterArea("Fields2");
+        Run("press Continue", "wait 0.1");
+        Assert.Equal(GameState.States.Minigame, GameState.state);
+        Assert.Equal("Cross the Fields", Text("MinigameNameText"));
+        Run("call GeneralMinigame(Clone) WinMinigame", "wait 1.5");
+        Assert.Equal("Mira wins, and the scarecrow bows.", Text("mainText"));
+        Assert.Null(GameObject.Find("GeneralMinigameCanvas(Clone)"));
+
+        EnterArea("Fields2");
+        Run("press Continue", "wait 0.1", "call GeneralMinigame(Clone) FailMinigame", "wait 1.5");
+        Assert.Equal("Mira loses, and the scarecrow laughs.", Text("mainText"));
+        Assert.Equal(GameState.States.Normal, GameState.state);
+    }
+
+    [Fact]
+    public void Job24BattleWonLeadsToTheSuccessBlock()
+    {
+        Battle(Items.Hatchet);
+        string start = Run("show");
+        Assert.Contains("NameText: Stranger", start);
+        Assert.Contains("HealthText: HP: 12/12", start);
+        Assert.Contains("AttackInfoText: Swing the hatchet. Deals 4 damage.", start);
+        Turn(1);
+        string after = Run("show");
+        Assert.Contains("HealthText: HP: 8/12", after);
+        Assert.Contains("HealthText: HP: 7/10", after);
+        Assert.Equal("trigger", Get<Animator>("Stranger").parameters["Hurt"]);
+        Turn(1);
+        Turn(1);
+        Assert.Equal("The Stranger falls into the grass and does not rise.", Text("mainText"));
+        Assert.Equal(GameState.States.Normal, GameState.state);
+        Assert.Null(GameObject.Find("FieldsMinigameCanvas(Clone)"));
+    }
+
+    [Fact]
+    public void Job24BattleLostLeadsToTheFailureBlockAndTakesNoFurtherTurn()
+    {
+        Battle(Items.Knife);
+        var battle = Get<Animator>("FieldsMinigameAnimator");
+        Turn(1);
+        Turn(1);
+        Turn(1);
+        Assert.Contains("HealthText: HP: 1/10", Run("show"));
+        Turn(1);
+        Assert.Equal("Mira collapses, and the Stranger walks away.", Text("mainText"));
+        Assert.False(battle.GetBool("YourTurn"));
+    }
+
+    [Fact]
+    public void BurnHurtsTheFoeOnEachOfItsTurnsForItsDuration()
+    {
+        Battle(Items.Knife, Items.HellsInk);
+        Turn(2);   // 2 damage, then the burn's first turn
+        Assert.Contains("HealthText: HP: 9/12", Run("show"));
+        Assert.True(Active("BurnStatusImage"));
+        Turn(1);   // 2 damage, then the second burn
+        Turn(1);   // 2 damage, and the burn is over
+        Assert.Contains("HealthText: HP: 4/12", Run("show"));
+        Assert.False(Active("BurnStatusImage"));
+    }
+
+    [Fact]
+    public void CooldownHidesTheAttackUntilItsTurnsHavePassed()
+    {
+        Battle(Items.Knife, Items.OrbOfPower);
+        Turn(2);
+        Assert.Equal(1, Attacks());
+        Turn(1);
+        Assert.Equal(1, Attacks());
+        Turn(1);
+        Assert.Equal(2, Attacks());
+        Assert.Contains("HealthText: HP: 3/12", Run("show"));
+    }
+
+    /// <summary>Fields entered with the items held (and the marks that let their attacks be used), to the player's first turn.</summary>
+    static void Battle(params Items[] items)
+    {
+        NewSave(change: () =>
+        {
+            foreach (var item in items) DataContainer.ItemsDictionary[item] = true;
+            DataContainer.DataVariablesDictionary[DataVariables.haveBOR] = DataContainer.DataVariablesDictionary[DataVariables.haveSOC] = true;
+        });
+        EnterArea("Fields");
+        Run("press Continue", "wait 4");
+    }
+
+    /// <summary>The player's turn with the n-th attack shown, then the enemy's.</summary>
+    static void Turn(int attack) => Run("click attackButton " + attack, "call FieldsMinigame(Clone) ConfirmAction", "wait 12");
+
+    static int Attacks() => Engine.AllObjects().Count(g => g.activeInHierarchy && g.name == "attackButton");
+}
