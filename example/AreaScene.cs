@@ -28,6 +28,7 @@ public static partial class SceneBuilders
         var arrow = Make("ContinueArrow", null, typeof(Animator));
         var container = Make("DialogueContainer", null);
         Make("ChoiceLayoutGroup", null);
+        Make("ChoiceTimer", null, typeof(Animator), typeof(ChoiceTimer));
         Script<BeginLoadLevel>().areaAudio = music;
         Script<LevelLoader>().AreaAudio = music;
         Script<AudioHandler>().BGM = music;
@@ -151,8 +152,45 @@ public static partial class SceneBuilders
     {
         switch (scene)
         {
+            case Scenes.Waterfall: return WaterfallChoice(opening);
             default: return null;
         }
+    }
+
+    /// <summary>
+    /// A crest found in the shallows, then a timed choice: throw it into the falls (its item is
+    /// removed), walk on, or climb the falls (shown only with the Rope); waiting too long freezes *.
+    /// </summary>
+    static DialogueBlock WaterfallChoice(DialogueBlock opening)
+    {
+        var thrown = Block("Thrown", ("The crest sinks into the falls.", null));
+        var walked = Block("Walked", ("* turns away from the falls.", null));
+        var climbed = Block("Climbed", ("* climbs the rope up the falls.", null));
+        var froze = Block("Froze", ("The roar grows louder, and * freezes.", null));
+        foreach (var block in new[] { thrown, walked, climbed, froze })
+            block.dialogues.Last().nextDialogueBlock = opening.gameObject;
+        return Block("Shallows",
+            ("* hears the roar of the Waterfall.", null),
+            ("A crest glints in the shallows.", d => { d.specialCase = SpecialCase.ItemGet; d.getItem = Items.WaterCrest; }),
+            ("What will * do with the crest?", d =>
+            {
+                var list = Choices(d,
+                    new Choice { choiceTextEN = "Walk on", priority = 3, goToDialogueBlock = walked.gameObject },
+                    new Choice { choiceTextEN = "Climb the falls", conditionList = Conditions(d.gameObject, Has(Items.Rope)), goToDialogueBlock = climbed.gameObject },
+                    new Choice { choiceTextEN = "Throw it into the falls", additionalCase = AdditionalCase.ItemRemove, removeItem = Items.WaterCrest, goToDialogueBlock = thrown.gameObject });
+                list.countdown = 5;
+                list.fallbackChoice = new Choice { goToDialogueBlock = froze.gameObject };
+            }));
+    }
+
+    /// <summary>Makes the line a choice among these, each shown as a button of the choice prefab.</summary>
+    static ChoiceList Choices(Dialogue line, params Choice[] choices)
+    {
+        line.specialCase = SpecialCase.Choice;
+        line.choiceList = line.gameObject.AddComponent<ChoiceList>();
+        line.choiceList.choices = choices.ToList();
+        line.choiceList.singleChoiceObjectPrefab = Make("SingleChoiceObject", null, typeof(Button), typeof(SingleChoiceObject)).AsPrefab();
+        return line.choiceList;
     }
 
     /// <summary>A dialogue block prefab whose lines follow one another; each line may set its cases.</summary>

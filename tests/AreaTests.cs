@@ -52,7 +52,7 @@ public class AreaTests
         Assert.Equal("Waterfall", Text("areaNameText"));
         Run("call DisableObject DisableAreaName", "wait 0.2");
         Assert.Equal(GameState.States.Normal, GameState.state);
-        string line = "Mira wakes up in the Waterfall. Someone is watching.";
+        string line = "Mira hears the roar of the Waterfall.";
         Assert.InRange(Text("mainText").Length, 1, line.Length - 1);
         Assert.StartsWith(Text("mainText"), line);
         Run("wait 1.5");

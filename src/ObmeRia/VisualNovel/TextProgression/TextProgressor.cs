@@ -301,8 +301,8 @@ namespace ObmeRia.VisualNovel.TextProgression {
                 // These run before typing starts, so data, animations and map moves apply while
                 // the line is still being typed.
                 PerformAdditionalCase();
-                PerformDimlyLitHallwayCase();
-                PerformAchievementCase();
+                PerformDimlyLitHallwayCase(currentDialogue.dimlyLitHallwayCase);
+                PerformAchievementCase(currentDialogue.achievementCase, currentDialogue.checkForAchievement);
 
                 // Change the text on the screen
                 StartCoroutine(Typewriter(currentDialogue.text.Trim()));
@@ -414,11 +414,11 @@ namespace ObmeRia.VisualNovel.TextProgression {
                 }
             }
         }
-        private void PerformDimlyLitHallwayCase() {
-            if(currentDialogue.dimlyLitHallwayCase != DimlyLitHallwayCase.None) {
+        public static void PerformDimlyLitHallwayCase(DimlyLitHallwayCase dimlyLitHallwayCase) {
+            if(dimlyLitHallwayCase != DimlyLitHallwayCase.None) {
                 // Set for every hallway case, so text input stays blocked until PlayerExitHide.
                 GameState.dimlyLitHallwayFunctioning = true;
-                switch(currentDialogue.dimlyLitHallwayCase) {
+                switch(dimlyLitHallwayCase) {
                     case DimlyLitHallwayCase.PlayerNorth:
                         EventManager.RaiseUpdateLocation(0, 1);
                         break;
@@ -450,13 +450,13 @@ namespace ObmeRia.VisualNovel.TextProgression {
                 }
             }
         }
-        private void PerformAchievementCase() {
-            if(currentDialogue.achievementCase != AchievementCase.None) {
-                switch(currentDialogue.achievementCase) {
+        public static void PerformAchievementCase(AchievementCase achievementCase, BORAchievements.AchievementTitles checkForAchievement) {
+            if(achievementCase != AchievementCase.None) {
+                switch(achievementCase) {
                     case AchievementCase.None:
                         break;
                     case AchievementCase.CheckForUnlock:
-                        BORAchievements.AchievementUnlock.CheckForUnlock(currentDialogue.checkForAchievement);
+                        BORAchievements.AchievementUnlock.CheckForUnlock(checkForAchievement);
                         break;
                     default:
                         Debug.Log( "<color=red><b>Invalid Achievement Case selected.</b></color>" );
