@@ -153,6 +153,7 @@ public static partial class SceneBuilders
         switch (scene)
         {
             case Scenes.Waterfall: return WaterfallChoice(opening);
+            case Scenes.DimlyLitHallway: return HallwayWalk(opening);
             default: return null;
         }
     }
@@ -181,6 +182,52 @@ public static partial class SceneBuilders
                 list.countdown = 5;
                 list.fallbackChoice = new Choice { goToDialogueBlock = froze.gameObject };
             }));
+    }
+
+    /// <summary>
+    /// The hallway's map, and a walk on it: each step is a choice among the ways open from the
+    /// player's cell, then the butcher's turn; at a hiding spot * may hide until the butcher passes.
+    /// Meeting the butcher or reaching the Church door ends the walk.
+    /// </summary>
+    static DialogueBlock HallwayWalk(DialogueBlock opening)
+    {
+        var map = Script<DimlyLitHallwayMap>();
+        Hide(Place(map, map.gameObject, "MapCover"));
+        map.MapImage1 = new Sprite { name = "DLHMap1" };
+        map.MapImage2 = new Sprite { name = "DLHMap2" };
+        map.MapImage3 = new Sprite { name = "DLHMap3" };
+        var caught = Block("Caught", ("The butcher's cleaver finds *.", null));
+        var door = Block("Door", ("* slips through the door to the Church.", null));
+        var hall = Block("Hall", ("Heavy footsteps echo through the hallway.", null));
+        var ways = Block("Ways", ("Which way will * go?", null));
+        var step = Block("Step", ("* takes a step.", null));
+        var hide = Block("Hide", ("* hides in the shadows.", d => d.dimlyLitHallwayCase = DimlyLitHallwayCase.PlayerHide));
+        var stay = Block("Stay", ("* holds still.", d => d.dimlyLitHallwayCase = DimlyLitHallwayCase.PlayerRemainHidden));
+        var leave = Block("Leave", ("* creeps out.", d => d.dimlyLitHallwayCase = DimlyLitHallwayCase.PlayerExitHide));
+        caught.initialDialogue.nextDialogueBlock = door.initialDialogue.nextDialogueBlock = opening.gameObject;
+        foreach (var block in new[] { step, hide, stay, leave })
+            block.initialDialogue.nextDialogueBlock = hall.gameObject;
+        var meet = hall.initialDialogue;
+        meet.nextDialogueBlock = ways.gameObject;
+        meet.specialCase = SpecialCase.Branch;
+        meet.branchList = meet.gameObject.AddComponent<BranchList>();
+        meet.branchList.branchList = new List<Branch>
+        {
+            new Branch { conditionList = Conditions(meet.gameObject, Piece(DimlyLitHallwayPieces.ButcherAtPlayer), Piece(DimlyLitHallwayPieces.PlayerNotHiding)), goToDialogueBlock = caught.gameObject },
+            new Branch { conditionList = Conditions(meet.gameObject, Piece(DimlyLitHallwayPieces.ChurchDoor)), goToDialogueBlock = door.gameObject },
+        };
+        var choose = ways.initialDialogue;
+        Choice Way(string text, DimlyLitHallwayPieces way, DimlyLitHallwayCase move) => new Choice { choiceTextEN = text, dimlyLitHallwayCase = move,
+            conditionList = Conditions(choose.gameObject, Piece(way), Piece(DimlyLitHallwayPieces.PlayerNotHiding)), goToDialogueBlock = step.gameObject };
+        Choices(choose,
+            Way("Go north", DimlyLitHallwayPieces.North, DimlyLitHallwayCase.PlayerNorth),
+            Way("Go east", DimlyLitHallwayPieces.East, DimlyLitHallwayCase.PlayerEast),
+            Way("Go south", DimlyLitHallwayPieces.South, DimlyLitHallwayCase.PlayerSouth),
+            Way("Go west", DimlyLitHallwayPieces.West, DimlyLitHallwayCase.PlayerWest),
+            new Choice { choiceTextEN = "Hide", conditionList = Conditions(choose.gameObject, Piece(DimlyLitHallwayPieces.HidingSpot), Piece(DimlyLitHallwayPieces.PlayerNotHiding)), goToDialogueBlock = hide.gameObject },
+            new Choice { choiceTextEN = "Stay hidden", conditionList = Conditions(choose.gameObject, Piece(DimlyLitHallwayPieces.PlayerHiding)), goToDialogueBlock = stay.gameObject },
+            new Choice { choiceTextEN = "Come out", conditionList = Conditions(choose.gameObject, Piece(DimlyLitHallwayPieces.PlayerHiding)), goToDialogueBlock = leave.gameObject });
+        return hall;
     }
 
     /// <summary>Makes the line a choice among these, each shown as a button of the choice prefab.</summary>
@@ -219,6 +266,8 @@ public static partial class SceneBuilders
     }
 
     static Condition Has(Items item) => new Condition { conditionType = ConditionTypes.ItemCheck, mustHaveItem = item };
+
+    static Condition Piece(DimlyLitHallwayPieces piece) => new Condition { conditionType = ConditionTypes.DimlyLitHallwayCheck, dimlyLitHallwayPiece = piece };
 
     static T Script<T>() where T : Component => Make(typeof(T).Name, null, typeof(T)).GetComponent<T>();
 

@@ -158,6 +158,7 @@ public static class Host
         foreach (var c in g.GetComponents<Component>())
             switch (c)
             {
+                case RectTransform r when r.anchoredPosition.x != 0 || r.anchoredPosition.y != 0: text.WriteLine($"  Position: {r.anchoredPosition.x}, {r.anchoredPosition.y}"); break;
                 case Text t: text.WriteLine($"  Text: {t.text}"); break;
                 case Image i: text.WriteLine($"  Image: {(i.sprite == null ? "none" : i.sprite.name)}"); break;
                 case Toggle t: text.WriteLine($"  Toggle: {t.isOn}"); break;

@@ -1,8 +1,6 @@
-using System.Linq;
 using ObmeRia.BookOfRegrets.Data;
 using ObmeRia.BookOfRegrets.ItemData;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 using static SceneHelper;
 
@@ -18,16 +16,14 @@ public class ChoiceTests
         Next(2);
     }
 
-    static string[] ShownChoices() => Engine.AllObjects().Where(g => g.activeInHierarchy && g.name == "SingleChoiceText")
-        .Select(g => g.GetComponent<Text>().text).ToArray();
-
     [Fact]
     public void Job17ChoicesShowByPriorityAndAClickGoesToItsBlockWithItsCase()
     {
         ToTheChoice();
         Assert.Equal(GameState.States.Choice, GameState.state);
         Assert.Equal(new[] { "Throw it into the falls", "Walk on" }, ShownChoices());   // the climb needs the Rope
-        Run("click SingleChoiceObject(Clone) 1", "wait 1.5");
+        Choose("Throw it into the falls");
+        Run("wait 1.5");
         Assert.Equal("The crest sinks into the falls.", Text("mainText"));
         Assert.Empty(ShownChoices());
         Assert.False(DataContainer.ItemsDictionary[Items.WaterCrest]);

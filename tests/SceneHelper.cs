@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using ObmeRia.BookOfRegrets.Data;
 using UnityEngine;
 using UnityEngine.UI;
@@ -44,6 +45,7 @@ static class SceneHelper
         PlayerPrefs.Reload();
         GameState.state = GameState.States.Loading;
         GameState.menuState = GameState.MenuStates.NotInMenu;
+        GameState.selectingChoice = false;
         Engine.QuitRequested = false;
         Host.RealTime = false;
         return file;
@@ -78,6 +80,13 @@ static class SceneHelper
 
     /// <summary>Whether the object of that name is active.</summary>
     public static bool Active(string name) => Run("show " + name).Contains(name + ": active");
+
+    /// <summary>The texts of the choices shown, in their order.</summary>
+    public static string[] ShownChoices() => Engine.AllObjects().Where(g => g.activeInHierarchy && g.name == "SingleChoiceText")
+        .Select(g => g.GetComponent<Text>().text).ToArray();
+
+    /// <summary>Clicks the shown choice of that text.</summary>
+    public static void Choose(string text) => Run("click SingleChoiceObject(Clone) " + (Array.IndexOf(ShownChoices(), text) + 1));
 
     public static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
 
