@@ -30,6 +30,7 @@ public static partial class SceneBuilders
         var arrow = Make("ContinueArrow", null, typeof(Animator));
         var container = Make("DialogueContainer", null);
         Make("ChoiceLayoutGroup", null);
+        Make("ChoiceTimer", null, typeof(Animator), typeof(ChoiceTimer));
         Script<BeginLoadLevel>().areaAudio = music;
         Script<LevelLoader>().AreaAudio = music;
         var audio = Script<AudioHandler>();
@@ -203,6 +204,8 @@ public static partial class SceneBuilders
                 "The Stranger falls into the grass and does not rise.", "* collapses, and the Stranger walks away.");
             case Scenes.Fields2: return MinigameJob("Game", Game("Cross the Fields"), opening, "A scarecrow dares * to a game.",
                 "* wins, and the scarecrow bows.", "* loses, and the scarecrow laughs.");
+            case Scenes.Waterfall: return WaterfallChoice(opening);
+            case Scenes.DimlyLitHallway: return HallwayWalk(opening);
             default: return null;
         }
     }
@@ -238,6 +241,88 @@ public static partial class SceneBuilders
             ("...", d => { d.specialCase = SpecialCase.Minigame; d.minigame = game.gameObject; }));
     }
 
+    /// <summary>
+    /// A crest found in the shallows, then a timed choice: throw it into the falls (its item is
+    /// removed), walk on, or climb the falls (shown only with the Rope); waiting too long freezes *.
+    /// </summary>
+    static DialogueBlock WaterfallChoice(DialogueBlock opening)
+    {
+        var thrown = Block("Thrown", ("The crest sinks into the falls.", null));
+        var walked = Block("Walked", ("* turns away from the falls.", null));
+        var climbed = Block("Climbed", ("* climbs the rope up the falls.", null));
+        var froze = Block("Froze", ("The roar grows louder, and * freezes.", null));
+        foreach (var block in new[] { thrown, walked, climbed, froze })
+            block.dialogues.Last().nextDialogueBlock = opening.gameObject;
+        return Block("Shallows",
+            ("* hears the roar of the Waterfall.", null),
+            ("A crest glints in the shallows.", d => { d.specialCase = SpecialCase.ItemGet; d.getItem = Items.WaterCrest; }),
+            ("What will * do with the crest?", d =>
+            {
+                var list = Choices(d,
+                    new Choice { choiceTextEN = "Walk on", priority = 3, goToDialogueBlock = walked.gameObject },
+                    new Choice { choiceTextEN = "Climb the falls", conditionList = Conditions(d.gameObject, Has(Items.Rope)), goToDialogueBlock = climbed.gameObject },
+                    new Choice { choiceTextEN = "Throw it into the falls", additionalCase = AdditionalCase.ItemRemove, removeItem = Items.WaterCrest, goToDialogueBlock = thrown.gameObject });
+                list.countdown = 5;
+                list.fallbackChoice = new Choice { goToDialogueBlock = froze.gameObject };
+            }));
+    }
+
+    /// <summary>
+    /// The hallway's map, and a walk on it: each step is a choice among the ways open from the
+    /// player's cell, then the butcher's turn; at a hiding spot * may hide until the butcher passes.
+    /// Meeting the butcher or reaching the Church door ends the walk.
+    /// </summary>
+    static DialogueBlock HallwayWalk(DialogueBlock opening)
+    {
+        var map = Script<DimlyLitHallwayMap>();
+        Hide(Place(map, map.gameObject, "MapCover"));
+        map.MapImage1 = new Sprite { name = "DLHMap1" };
+        map.MapImage2 = new Sprite { name = "DLHMap2" };
+        map.MapImage3 = new Sprite { name = "DLHMap3" };
+        var caught = Block("Caught", ("The butcher's cleaver finds *.", null));
+        var door = Block("Door", ("* slips through the door to the Church.", null));
+        var hall = Block("Hall", ("Heavy footsteps echo through the hallway.", null));
+        var ways = Block("Ways", ("Which way will * go?", null));
+        var step = Block("Step", ("* takes a step.", null));
+        var hide = Block("Hide", ("* hides in the shadows.", d => d.dimlyLitHallwayCase = DimlyLitHallwayCase.PlayerHide));
+        var stay = Block("Stay", ("* holds still.", d => d.dimlyLitHallwayCase = DimlyLitHallwayCase.PlayerRemainHidden));
+        var leave = Block("Leave", ("* creeps out.", d => d.dimlyLitHallwayCase = DimlyLitHallwayCase.PlayerExitHide));
+        caught.initialDialogue.nextDialogueBlock = door.initialDialogue.nextDialogueBlock = opening.gameObject;
+        foreach (var block in new[] { step, hide, stay, leave })
+            block.initialDialogue.nextDialogueBlock = hall.gameObject;
+        var meet = hall.initialDialogue;
+        meet.nextDialogueBlock = ways.gameObject;
+        meet.specialCase = SpecialCase.Branch;
+        meet.branchList = meet.gameObject.AddComponent<BranchList>();
+        meet.branchList.branchList = new List<Branch>
+        {
+            new Branch { conditionList = Conditions(meet.gameObject, Piece(DimlyLitHallwayPieces.ButcherAtPlayer), Piece(DimlyLitHallwayPieces.PlayerNotHiding)), goToDialogueBlock = caught.gameObject },
+            new Branch { conditionList = Conditions(meet.gameObject, Piece(DimlyLitHallwayPieces.ChurchDoor)), goToDialogueBlock = door.gameObject },
+        };
+        var choose = ways.initialDialogue;
+        Choice Way(string text, DimlyLitHallwayPieces way, DimlyLitHallwayCase move) => new Choice { choiceTextEN = text, dimlyLitHallwayCase = move,
+            conditionList = Conditions(choose.gameObject, Piece(way), Piece(DimlyLitHallwayPieces.PlayerNotHiding)), goToDialogueBlock = step.gameObject };
+        Choices(choose,
+            Way("Go north", DimlyLitHallwayPieces.North, DimlyLitHallwayCase.PlayerNorth),
+            Way("Go east", DimlyLitHallwayPieces.East, DimlyLitHallwayCase.PlayerEast),
+            Way("Go south", DimlyLitHallwayPieces.South, DimlyLitHallwayCase.PlayerSouth),
+            Way("Go west", DimlyLitHallwayPieces.West, DimlyLitHallwayCase.PlayerWest),
+            new Choice { choiceTextEN = "Hide", conditionList = Conditions(choose.gameObject, Piece(DimlyLitHallwayPieces.HidingSpot), Piece(DimlyLitHallwayPieces.PlayerNotHiding)), goToDialogueBlock = hide.gameObject },
+            new Choice { choiceTextEN = "Stay hidden", conditionList = Conditions(choose.gameObject, Piece(DimlyLitHallwayPieces.PlayerHiding)), goToDialogueBlock = stay.gameObject },
+            new Choice { choiceTextEN = "Come out", conditionList = Conditions(choose.gameObject, Piece(DimlyLitHallwayPieces.PlayerHiding)), goToDialogueBlock = leave.gameObject });
+        return hall;
+    }
+
+    /// <summary>Makes the line a choice among these, each shown as a button of the choice prefab.</summary>
+    static ChoiceList Choices(Dialogue line, params Choice[] choices)
+    {
+        line.specialCase = SpecialCase.Choice;
+        line.choiceList = line.gameObject.AddComponent<ChoiceList>();
+        line.choiceList.choices = choices.ToList();
+        line.choiceList.singleChoiceObjectPrefab = Make("SingleChoiceObject", null, typeof(Button), typeof(SingleChoiceObject)).AsPrefab();
+        return line.choiceList;
+    }
+
     /// <summary>A dialogue block prefab whose lines follow one another; each line may set its cases.</summary>
     static DialogueBlock Block(string id, params (string text, Action<Dialogue> set)[] lines)
     {
@@ -264,6 +349,8 @@ public static partial class SceneBuilders
     }
 
     static Condition Has(Items item) => new Condition { conditionType = ConditionTypes.ItemCheck, mustHaveItem = item };
+
+    static Condition Piece(DimlyLitHallwayPieces piece) => new Condition { conditionType = ConditionTypes.DimlyLitHallwayCheck, dimlyLitHallwayPiece = piece };
 
     static T Script<T>() where T : Component => Make(typeof(T).Name, null, typeof(T)).GetComponent<T>();
 
