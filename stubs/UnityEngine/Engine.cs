@@ -11,6 +11,7 @@ namespace UnityEngine
     public static class Engine
     {
         public const float FrameTime = 0.02f;
+        static long frames;
         internal static readonly List<GameObject> roots = new List<GameObject>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
@@ -40,7 +41,8 @@ namespace UnityEngine
         /// <summary>Runs one frame: Start, Update, coroutines, end of frame, destroys, level load.</summary>
         public static void Frame()
         {
-            Time.time += FrameTime;
+            // Counted in frames, so that simulated time does not drift as a float sum would.
+            Time.time = (float)(++frames * (double)FrameTime);
             Input.BeginFrame();
             var behaviours = AllObjects().Where(g => g.activeInHierarchy)
                 .SelectMany(g => g.components.OfType<MonoBehaviour>()).Where(b => b.enabled && b.awoken).ToList();
