@@ -151,6 +151,12 @@ public static partial class SceneBuilders
     {
         switch (scene)
         {
+            case Scenes.Furnace:
+                return Block("Furnace", ("The furnace roars, and something crawls out of the flames!", null),
+                    ("* runs for the door.", d => { d.specialCase = SpecialCase.Minigame; d.minigame = FurnaceMinigamePrefab(opening); }));
+            case Scenes.Labyrinth:
+                return Block("Labyrinth", ("The labyrinth's floor gives way ahead of *.", null),
+                    ("* jumps.", d => { d.specialCase = SpecialCase.Minigame; d.minigame = LabyrinthMinigamePrefab(opening); }));
             default: return null;
         }
     }

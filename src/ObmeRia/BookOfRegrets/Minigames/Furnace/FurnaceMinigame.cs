@@ -128,8 +128,8 @@ namespace ObmeRia.BookOfRegrets.Minigames.Furnace
                 GoToNewDialogueBlock(dialogueBlockFailure);
             }
             
-            EventManager.RaiseMinigameComplete();
             GameState.state = GameState.States.Normal;
+            EventManager.RaiseMinigameComplete();
 
             // Destroying this object also stops its coroutines, including BeginMinigame.
             Destroy(this.gameObject);
@@ -362,13 +362,17 @@ namespace ObmeRia.BookOfRegrets.Minigames.Furnace
         }
 
         /// <summary>
-        /// Runs once per prompt. If the prompt was already answered, qteActive is false and nothing
-        /// happens. On timeout, letting a do-not-press prompt expire is a success; missing a normal
-        /// one is a failure.
+        /// Runs once per prompt. If the prompt was already answered, nothing happens, even when the
+        /// next prompt is up. On timeout, letting a do-not-press prompt expire is a success; missing
+        /// a normal one is a failure.
         /// </summary>
         public IEnumerator QTECountdown(float countdownTime)
         {
+            int qte = currentQTE;
             yield return new WaitForSeconds(countdownTime);
+
+            if (qte != currentQTE)
+                yield break;
 
             if (qteActive)
             {

@@ -67,6 +67,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.Labyrinth
             SetNumberOfAreas(MeterDifficultySetting);
 
             labyrinthMinigameRefs = Instantiate(LabyrinthMinigameCanvas).GetComponent<LabyrinthMinigameRefs>();
+            labyrinthMinigameRefs.meterSpeed = MeterArrowSpeed;
             SetSoundVolumes();
             labyrinthMinigameRefs.SetSoundVolumes();
             labyrinthMinigameRefs.SetLocalizedText();

@@ -51,7 +51,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.Labyrinth
         float arrow_x;
         bool arrowIsMoving = false;
 
-        LabyrinthMinigame.MeterSpeed meterSpeed;
+        public LabyrinthMinigame.MeterSpeed meterSpeed;
 
         Timer meterTimer;
 
