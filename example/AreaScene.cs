@@ -9,6 +9,7 @@ using ObmeRia.BookOfRegrets.Minigames.ControlRoom;
 using ObmeRia.BookOfRegrets.PlatformDependent;
 using ObmeRia.BookOfRegrets.PrefabObjects;
 using ObmeRia.VisualNovel.Dialogues;
+using ObmeRia.VisualNovel.Minigames;
 using ObmeRia.VisualNovel.ScreenEffectTypes;
 using ObmeRia.VisualNovel.TextProgression;
 using UnityEngine;
@@ -194,24 +195,18 @@ public static partial class SceneBuilders
                 return Block("Attic",
                     ("Dust hangs over the Attic. An old screen hums in the corner.", null),
                     ("* reaches for the screen.", d => { d.specialCase = SpecialCase.Minigame; d.minigame = AtticIllusion(); }));
-            case Scenes.Church:
-                var whole = Block("WindowWhole", ("The window is whole again, and light falls on the altar.", d => d.nextDialogueBlock = opening.gameObject));
-                var left = Block("WindowLeft", ("* leaves the shards where they lie.", d => d.nextDialogueBlock = opening.gameObject));
-                return Block("Church",
-                    ("Shards of a stained-glass window lie under its empty frame.", null),
-                    ("* gathers the shards.", d => { d.specialCase = SpecialCase.Minigame; d.minigame = DragAndDropPuzzle(whole, left); }));
+            case Scenes.Church: return MinigameJob("Church", DragAndDropPuzzle(), opening, "Shards of a stained-glass window lie under its empty frame.",
+                "The window is whole again, and light falls on the altar.", "* leaves the shards where they lie.");
             case Scenes.Fields: return MinigameJob("Battle", FieldsBattle(), opening, "The Stranger steps out of the tall grass, ready to fight.",
                 "The Stranger falls into the grass and does not rise.", "* collapses, and the Stranger walks away.");
             case Scenes.Fields2: return MinigameJob("Game", Game("Cross the Fields"), opening, "A scarecrow dares * to a game.",
                 "* wins, and the scarecrow bows.", "* loses, and the scarecrow laughs.");
             case Scenes.Waterfall: return WaterfallChoice(opening);
             case Scenes.DimlyLitHallway: return HallwayWalk(opening);
-            case Scenes.Furnace:
-                return Block("Furnace", ("The furnace roars, and something crawls out of the flames!", null),
-                    ("* runs for the door.", d => { d.specialCase = SpecialCase.Minigame; d.minigame = FurnaceMinigamePrefab(opening); }));
-            case Scenes.Labyrinth:
-                return Block("Labyrinth", ("The labyrinth's floor gives way ahead of *.", null),
-                    ("* jumps.", d => { d.specialCase = SpecialCase.Minigame; d.minigame = LabyrinthMinigamePrefab(opening); }));
+            case Scenes.Furnace: return MinigameJob("Furnace", FurnaceMinigamePrefab(opening), opening, "The furnace roars, and something crawls out of the flames!",
+                "* slams the furnace door on the creature.", "The creature's claws rake *'s back.");
+            case Scenes.Labyrinth: return MinigameJob("Labyrinth", LabyrinthMinigamePrefab(), opening, "The labyrinth's floor gives way ahead of *.",
+                "* lands on the far side.", "* falls short and hits the ground hard.");
             default: return null;
         }
     }
@@ -227,21 +222,11 @@ public static partial class SceneBuilders
         var panel = canvas.GetComponent<ControlRoomMinigameRefs>();
         Place(panel, Place(panel, canvas, "ControlsInfoPanel")[0],
             "PressButtonImage BackspaceImage ExitMinigameImage PressButtonText BackspaceText ExitMinigameText");
-        var ends = new[]
-        {
-            Block("Door", ("Far below, the door to the Furnace grinds open.", null)),
-            Block("Orb", ("A hatch opens and an orb rolls out to *.", null)),
-            Block("Cache", ("A wall panel slides aside on a hidden cache.", null)),
-            Block("Alarm", ("An alarm wails through the Control Room.", null)),
-            Block("Leave", ("* steps away from the panel.", null)),
-        };
-        foreach (var end in ends)
-            end.dialogues.Last().nextDialogueBlock = opening.gameObject;
-        game.DialogueBlock3219 = ends[0].gameObject;
-        game.DialogueBlock1337 = ends[1].gameObject;
-        game.DialogueBlock6969 = ends[2].gameObject;
-        game.DialogueBlockThreeFails = ends[3].gameObject;
-        game.dialogueBlockFailure = ends[4].gameObject;
+        game.DialogueBlock3219 = Result("Door", "Far below, the door to the Furnace grinds open.", opening);
+        game.DialogueBlock1337 = Result("Orb", "A hatch opens and an orb rolls out to *.", opening);
+        game.DialogueBlock6969 = Result("Cache", "A wall panel slides aside on a hidden cache.", opening);
+        game.DialogueBlockThreeFails = Result("Alarm", "An alarm wails through the Control Room.", opening);
+        game.dialogueBlockFailure = Result("Leave", "* steps away from the panel.", opening);
         return Block("ControlRoom",
             ("A control panel hums against the wall of the Control Room.", null),
             ("...", d => { d.specialCase = SpecialCase.Minigame; d.minigame = game.gameObject; }));
@@ -253,23 +238,21 @@ public static partial class SceneBuilders
     /// </summary>
     static DialogueBlock WaterfallChoice(DialogueBlock opening)
     {
-        var thrown = Block("Thrown", ("The crest sinks into the falls.", null));
-        var walked = Block("Walked", ("* turns away from the falls.", null));
-        var climbed = Block("Climbed", ("* climbs the rope up the falls.", null));
-        var froze = Block("Froze", ("The roar grows louder, and * freezes.", null));
-        foreach (var block in new[] { thrown, walked, climbed, froze })
-            block.dialogues.Last().nextDialogueBlock = opening.gameObject;
+        var thrown = Result("Thrown", "The crest sinks into the falls.", opening);
+        var walked = Result("Walked", "* turns away from the falls.", opening);
+        var climbed = Result("Climbed", "* climbs the rope up the falls.", opening);
+        var froze = Result("Froze", "The roar grows louder, and * freezes.", opening);
         return Block("Shallows",
             ("* hears the roar of the Waterfall.", null),
             ("A crest glints in the shallows.", d => { d.specialCase = SpecialCase.ItemGet; d.getItem = Items.WaterCrest; }),
             ("What will * do with the crest?", d =>
             {
                 var list = Choices(d,
-                    new Choice { choiceTextEN = "Walk on", priority = 3, goToDialogueBlock = walked.gameObject },
-                    new Choice { choiceTextEN = "Climb the falls", conditionList = Conditions(d.gameObject, Has(Items.Rope)), goToDialogueBlock = climbed.gameObject },
-                    new Choice { choiceTextEN = "Throw it into the falls", additionalCase = AdditionalCase.ItemRemove, removeItem = Items.WaterCrest, goToDialogueBlock = thrown.gameObject });
+                    new Choice { choiceTextEN = "Walk on", priority = 3, goToDialogueBlock = walked },
+                    new Choice { choiceTextEN = "Climb the falls", conditionList = Conditions(d.gameObject, Has(Items.Rope)), goToDialogueBlock = climbed },
+                    new Choice { choiceTextEN = "Throw it into the falls", additionalCase = AdditionalCase.ItemRemove, removeItem = Items.WaterCrest, goToDialogueBlock = thrown });
                 list.countdown = 5;
-                list.fallbackChoice = new Choice { goToDialogueBlock = froze.gameObject };
+                list.fallbackChoice = new Choice { goToDialogueBlock = froze };
             }));
     }
 
@@ -328,6 +311,20 @@ public static partial class SceneBuilders
         line.choiceList.singleChoiceObjectPrefab = Make("SingleChoiceObject", null, typeof(Button), typeof(SingleChoiceObject)).AsPrefab();
         return line.choiceList;
     }
+
+    /// <summary>
+    /// A block whose second line opens the minigame; its success and failure blocks lead on to the opening.
+    /// </summary>
+    static DialogueBlock MinigameJob(string id, MinigameAbstract game, DialogueBlock opening, string intro, string won, string lost)
+    {
+        game.dialogueBlockSuccess = Result(id + "Won", won, opening);
+        game.dialogueBlockFailure = Result(id + "Lost", lost, opening);
+        return Block(id, (intro, null), ("...", d => { d.specialCase = SpecialCase.Minigame; d.minigame = game.gameObject; }));
+    }
+
+    /// <summary>A one-line block that leads on to the next block.</summary>
+    static GameObject Result(string id, string text, DialogueBlock next)
+        => Block(id, (text, d => d.nextDialogueBlock = next.gameObject)).gameObject;
 
     /// <summary>A dialogue block prefab whose lines follow one another; each line may set its cases.</summary>
     static DialogueBlock Block(string id, params (string text, Action<Dialogue> set)[] lines)

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ObmeRia.BookOfRegrets.Minigames.Attic;
 using ObmeRia.BookOfRegrets.Minigames.General;
-using ObmeRia.VisualNovel.Dialogues;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -29,11 +28,9 @@ public static partial class SceneBuilders
     /// leave pop-up and its buttons), two areas with a piece each and a decoy area. The pieces lie 275 below the
     /// middle and the areas 275 above, half a second apart for the cursor at full tilt.
     /// </summary>
-    static GameObject DragAndDropPuzzle(DialogueBlock success, DialogueBlock failure)
+    static DragAndDropMinigame DragAndDropPuzzle()
     {
         var minigame = new GameObject("DragAndDropMinigame").AsPrefab().AddComponent<DragAndDropMinigame>();
-        minigame.dialogueBlockSuccess = success.gameObject;
-        minigame.dialogueBlockFailure = failure.gameObject;
         minigame.BackgroundImage = new Sprite { name = "BrokenWindow" };
         var canvas = minigame.DragAndDropMinigameCanvas = Make("DragAndDropMinigameCanvas", minigame.gameObject);
         var refs = canvas.AddComponent<DragAndDropMinigameRefs>();
@@ -45,7 +42,7 @@ public static partial class SceneBuilders
         Hide(popUp);
         minigame.DADAreas = new List<GameObject> { Area("Area1", 1, -275), Area("Area2", 2, 275), Area("DecoyArea", 0, 0) };
         minigame.DADPieces = new List<GameObject> { Piece("Piece1", 1, -275), Piece("Piece2", 2, 275) };
-        return minigame.gameObject;
+        return minigame;
     }
 
     static GameObject Area(string name, int number, float x)

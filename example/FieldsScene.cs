@@ -1,24 +1,12 @@
 using System.Collections.Generic;
 using ObmeRia.BookOfRegrets.Minigames.Fields;
 using ObmeRia.BookOfRegrets.Minigames.General;
-using ObmeRia.VisualNovel.Dialogues;
-using ObmeRia.VisualNovel.Minigames;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public static partial class SceneBuilders
 {
-    /// <summary>
-    /// A block whose second line opens the minigame; its success and failure blocks lead on to the opening.
-    /// </summary>
-    static DialogueBlock MinigameJob(string id, MinigameAbstract game, DialogueBlock opening, string intro, string won, string lost)
-    {
-        game.dialogueBlockSuccess = Block(id + "Won", (won, d => d.nextDialogueBlock = opening.gameObject)).gameObject;
-        game.dialogueBlockFailure = Block(id + "Lost", (lost, d => d.nextDialogueBlock = opening.gameObject)).gameObject;
-        return Block(id, (intro, null), ("...", d => { d.specialCase = SpecialCase.Minigame; d.minigame = game.gameObject; }));
-    }
-
     /// <summary>The general minigame prefab: its canvas, a child that it copies, carries the refs.</summary>
     static GeneralMinigame Game(string name)
     {

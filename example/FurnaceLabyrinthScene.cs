@@ -10,13 +10,11 @@ public static partial class SceneBuilders
 {
     /// <summary>
     /// The Furnace's quick-time minigame: its canvas with a QTE location for each input area and
-    /// the QTE button prefab; its result blocks lead on to the next block.
+    /// the QTE button prefab; its hit-by-monster block leads on to the next block.
     /// </summary>
-    static GameObject FurnaceMinigamePrefab(DialogueBlock next)
+    static FurnaceMinigame FurnaceMinigamePrefab(DialogueBlock next)
     {
         var game = new GameObject("FurnaceMinigame").AsPrefab().AddComponent<FurnaceMinigame>();
-        game.dialogueBlockSuccess = Result("FurnaceEscaped", "* slams the furnace door on the creature.", next);
-        game.dialogueBlockFailure = Result("FurnaceBurned", "The creature's claws rake *'s back.", next);
         game.dialogueBlockHitByMonsterFailure = Result("FurnaceCaught", "The creature catches * yet again.", next);
         game.NumQTEs = 3;
         game.MinQTETime = 1.5f;
@@ -32,15 +30,13 @@ public static partial class SceneBuilders
         var button = new GameObject("QTEButtonObject").AsPrefab().AddComponent<QTEButtonObject>();
         Place(button, Place(button, button.gameObject, "QTEInputPanel")[0], "QTEInputImage");
         refs.QTEButtonPrefab = button.gameObject;
-        return game.gameObject;
+        return game;
     }
 
     /// <summary>The Labyrinth's meter minigame: its canvas with the arrow and the area prefabs.</summary>
-    static GameObject LabyrinthMinigamePrefab(DialogueBlock next)
+    static LabyrinthMinigame LabyrinthMinigamePrefab()
     {
         var game = new GameObject("LabyrinthMinigame").AsPrefab().AddComponent<LabyrinthMinigame>();
-        game.dialogueBlockSuccess = Result("LabyrinthLanded", "* lands on the far side.", next);
-        game.dialogueBlockFailure = Result("LabyrinthFell", "* falls short and hits the ground hard.", next);
         game.MeterArrowSpeed = LabyrinthMinigame.MeterSpeed.Fast;
         game.MeterDifficultySetting = LabyrinthMinigame.MeterDifficulty.Easy;
         var canvas = game.LabyrinthMinigameCanvas = Make("LabyrinthMinigameCanvas", game.gameObject);
@@ -48,9 +44,6 @@ public static partial class SceneBuilders
         refs.MeterArrowsTransform = (RectTransform)Make("MeterArrowsTransform", canvas, typeof(Animator)).transform;
         refs.GreenAreaPrefab = Make("GreenArea", null, typeof(Image)).AsPrefab();
         refs.RedAreaPrefab = Make("RedArea", null, typeof(Image)).AsPrefab();
-        return game.gameObject;
+        return game;
     }
-
-    static GameObject Result(string id, string text, DialogueBlock next)
-        => Block(id, (text, d => d.nextDialogueBlock = next.gameObject)).gameObject;
 }
