@@ -63,7 +63,7 @@ public static partial class SceneBuilders
         Place(settings, items, "itemContent ItemNameText ItemDescriptionText ItemImageBig");
         Place(labels, items, "ItemsText CloseItemsPanelText");
         var journals = Hidden("JournalsPanel");
-        Place(settings, journals, string.Join(" ", Enumerable.Range(1, 24).Select(i => "JournalEntry" + i)));
+        Hide(Place(settings, journals, string.Join(" ", Enumerable.Range(1, 24).Select(i => "JournalEntry" + i))));
         Place(menu, journals, "journalsScrollbar");
         Place(labels, journals, "JournalsText CloseJournalsPanelText ScrollJournalsText");
         var options = Hidden("OptionsPanel");

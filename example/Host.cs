@@ -22,6 +22,7 @@ public static class Host
         Engine.SceneBuilder = SceneBuilders.Build;
         Engine.BeforeAwake = FillFields;
         Engine.LoadScene("StartScene");
+        Engine.Frame();
     }
 
     /// <summary>

@@ -114,7 +114,11 @@ public class AreaTests
     [Fact]
     public void Job21MenuOpensAndClosesSavesWithItsPopInAndExitsToTheTitle()
     {
-        string file = NewSave(change: () => DataContainer.ItemsDictionary[Items.OtherworldlyMap] = true);
+        string file = NewSave(change: () =>
+        {
+            DataContainer.ItemsDictionary[Items.OtherworldlyMap] = true;
+            DataContainer.PermanentVariablesDictionary[PermanentVariables.PermJournalSetA] = true;
+        });
         EnterArea();
         Assert.NotNull(GameObject.Find("map"));
         Run("press Menu", "wait 0.1");
@@ -130,6 +134,10 @@ public class AreaTests
         Run("call SettingsHandler SaveGame");
         Assert.Equal("trigger", Get<Animator>("GameSavedPopInAnimator").parameters["EnterPopIn"]);
         Assert.Contains("\"playername\": \"Mira\"", File.ReadAllText(file));
+        Run("call AnimatorFunctions OpenPopUp JournalsPanel");   // only the unlocked set's pages stand
+        Assert.StartsWith("Day 1:", Text("JournalEntry1"));
+        Assert.False(Active("JournalEntry3"));
+        Run("call AnimatorFunctions ClosePopUp");
         Run("call AnimatorFunctions OpenPopUp ReturnToMainMenuPanel", "call SettingsHandler ExitToMainMenu", "wait 2.5");
         Assert.Equal("StartScene", Application.loadedLevelName);
     }

@@ -13,7 +13,7 @@ public class CloudSaveTests
     public void UploadThenDownloadAndConfirmRestoresASaveChangedInBetween()
     {
         NewSave();
-        Run("wait 0.1", "call TitleScreenAnimatorFunctions OpenPopUp CloudSavePanel", "call GoogleSpecialFunctions UploadSave",
+        Run("call TitleScreenAnimatorFunctions OpenPopUp CloudSavePanel", "call GoogleSpecialFunctions UploadSave",
             "call TitleScreenAnimatorFunctions ClosePopUpCloudSave",
             "call TitleScreenAnimatorFunctions OpenChangeNamePanel", "set ChangePlayerNameInputField Nova", "call TitleScreenAnimatorFunctions ChangePlayerName");
         Assert.Contains("Text: Nova", Run("show PlayerNameStat"));
@@ -28,7 +28,7 @@ public class CloudSaveTests
     public void ADownloadWithNothingUploadedReportsAnError()
     {
         NewSave();
-        Run("wait 0.1", "call TitleScreenAnimatorFunctions OpenPopUp CloudSavePanel", "call GoogleSpecialFunctions DownloadSave");
+        Run("call TitleScreenAnimatorFunctions OpenPopUp CloudSavePanel", "call GoogleSpecialFunctions DownloadSave");
         Assert.Equal(Localization.GeneralError, Text("ErrorInfoText"));
         Assert.False(Active("ConfirmOverwriteSavePanel"));
     }

@@ -61,6 +61,23 @@ public class FieldsTests
     }
 
     [Fact]
+    public void Job13JapanesePickedInAnAreaShowsTheEnglishLineAndTheBattlePlays()
+    {
+        NewSave();
+        EnterArea();
+        Run("call AnimatorFunctions OpenMenu", "call AnimatorFunctions OpenPopUp OptionsPanel", "set JapaneseToggle true",
+            "call AnimatorFunctions ClosePopUp", "call AnimatorFunctions CloseMenu", "wait 1");
+        Next();   // no line has a Japanese text, so each falls back to English
+        Assert.Equal("At last you wake, *.", Text("mainText"));
+        Assert.Equal("メニュー", Text("TopRightMenuButtonText"));
+        DataContainer.ItemsDictionary[Items.Hatchet] = true;
+        EnterArea("Fields");
+        Run("press Continue", "wait 4");
+        Turn(1);
+        Assert.Contains("HealthText: HP: 7/10", Run("show"));
+    }
+
+    [Fact]
     public void BurnHurtsTheFoeOnEachOfItsTurnsForItsDuration()
     {
         Battle(Items.Knife, Items.HellsInk);

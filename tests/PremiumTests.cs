@@ -11,7 +11,7 @@ public class PremiumTests
     public void ARefusedPurchaseShowsTheFailureAndTheAreaShowsAds()
     {
         NewSave();
-        Run("wait 0.1", "call TitleScreenAnimatorFunctions OpenPopUp PremiumUpgradePanel", "call PremiumStore BuyPremiumUpgrade");
+        Run("call TitleScreenAnimatorFunctions OpenPopUp PremiumUpgradePanel", "call PremiumStore BuyPremiumUpgrade");
         Assert.Equal(Localization.PurchaseFailure, Text("ErrorInfoText"));
         Assert.False(Active("PremiumUpgradePanel"));
         Assert.False(GameSettings.premium);
@@ -25,7 +25,7 @@ public class PremiumTests
         {
             UnityPurchasing.Pays = true;
             NewSave();
-            Run("wait 0.1", "call TitleScreenAnimatorFunctions OpenPopUp PremiumUpgradePanel", "call PremiumStore BuyPremiumUpgrade");
+            Run("call TitleScreenAnimatorFunctions OpenPopUp PremiumUpgradePanel", "call PremiumStore BuyPremiumUpgrade");
             Assert.Equal(Localization.PurchaseSuccess, Text("ErrorInfoText"));
             Assert.True(GameSettings.premium);
             Assert.False(Active("PremiumUpgradeButton"));
@@ -53,7 +53,7 @@ public class PremiumTests
         {
             UnityPurchasing.Unreachable = true;
             NewSave();
-            Run("wait 0.1", "call TitleScreenAnimatorFunctions OpenPopUp PremiumUpgradePanel", "call PremiumStore BuyPremiumUpgrade");
+            Run("call TitleScreenAnimatorFunctions OpenPopUp PremiumUpgradePanel", "call PremiumStore BuyPremiumUpgrade");
             Assert.False(Active("PremiumUpgradeButton"));
             Assert.Equal(Localization.GeneralError, Text("ErrorInfoText"));
         }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using ObmeRia.BookOfRegrets.Data;
+using ObmeRia.BookOfRegrets.Localizing;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -46,6 +47,7 @@ static class SceneHelper
         GameState.state = GameState.States.Loading;
         GameState.menuState = GameState.MenuStates.NotInMenu;
         GameState.selectingChoice = false;
+        Localization.Localize(GameSettings.language = DataContainer.Language = Languages.English);
         Engine.QuitRequested = false;
         Host.RealTime = false;
         return file;

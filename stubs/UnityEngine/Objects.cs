@@ -113,6 +113,11 @@ namespace UnityEngine
         {
             var c = (Component)Activator.CreateInstance(type);
             c.gameObject = this;
+            // As the engine serializes them, a component's string fields start empty, not null.
+            for (Type t = type; t != typeof(Component); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (f.FieldType == typeof(string) && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsNotSerialized && f.GetValue(c) == null)
+                        f.SetValue(c, "");
             components.Add(c);
             if (c is Behaviour b && activeInHierarchy && !Engine.building) b.Activate();
             return c;
