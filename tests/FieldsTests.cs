@@ -68,7 +68,7 @@ public class FieldsTests
         Run("call AnimatorFunctions OpenMenu", "call AnimatorFunctions OpenPopUp OptionsPanel", "set JapaneseToggle true",
             "call AnimatorFunctions ClosePopUp", "call AnimatorFunctions CloseMenu", "wait 1");
         Next();   // no line has a Japanese text, so each falls back to English
-        Assert.Equal("At last you wake, *.", Text("mainText"));
+        Assert.Equal("At last you wake, Mira.", Text("mainText"));
         Assert.Equal("メニュー", Text("TopRightMenuButtonText"));
         DataContainer.ItemsDictionary[Items.Hatchet] = true;
         EnterArea("Fields");

@@ -116,7 +116,7 @@ namespace UnityEngine
             // As the engine serializes them, a component's string fields start empty, not null.
             for (Type t = type; t != typeof(Component); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (f.FieldType == typeof(string) && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && !f.IsNotSerialized && f.GetValue(c) == null)
+                    if (f.FieldType == typeof(string) && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && f.GetValue(c) == null)
                         f.SetValue(c, "");
             components.Add(c);
             if (c is Behaviour b && activeInHierarchy && !Engine.building) b.Activate();

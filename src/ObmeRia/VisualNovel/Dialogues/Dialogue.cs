@@ -161,10 +161,8 @@ namespace ObmeRia.VisualNovel.Dialogues
                     Debug.Log("<color=red><b>Improper language selected. Setting to English.</b></color>");
                     break;
             }
-            // The name is put in before the empty check below. An empty translation then falls
-            // back to textEN with the * still in it.
-            ReplaceStarWithPlayerName();
             EnsureFieldsAreFilled();
+            ReplaceStarWithPlayerName();
         }
 
         //replaces * with player's name
