@@ -94,11 +94,6 @@ public class LevelLoader : MonoBehaviour, IAudioFade
         }
         else
         {
-            // Sets the flag before HasKey is checked, so on the title scene the saved area path is
-            // always taken. If the "area" key is missing or holds no Scenes name, Enum.Parse
-            // throws.
-            PlayerPrefsX.SetBool("saved_game", true);
-            
             // goToScene is only chosen on the start scene; anywhere else the field keeps its last
             // value.
             if (Application.loadedLevelName.Equals(Scenes.StartScene.ToString()))
@@ -115,6 +110,7 @@ public class LevelLoader : MonoBehaviour, IAudioFade
                     Debug.Log("No saved data found; using " + goToScene.ToString() + " as default area.");
                 }
             }
+            PlayerPrefsX.SetBool("saved_game", true);
             FadeOut(AreaAudio);
 
             // Sets doneSaving before the load coroutine starts, so its wait loop passes on the

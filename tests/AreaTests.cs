@@ -36,6 +36,9 @@ public class AreaTests
         Assert.Equal("StartScene", Application.loadedLevelName);
         Assert.True(Get<TitleScreenAnimatorFunctions>("TitleScreenAnimatorFunctions").IsFirstTimePlayer());
         Assert.DoesNotContain("playername", File.ReadAllText(file));
+        // With no save left, the title's load event starts in the default area.
+        Run("call LevelLoader TitleScreenLoadLevel", "wait 3");
+        Assert.Equal("DarkDungeon", Application.loadedLevelName);
     }
 
     [Fact]
