@@ -414,16 +414,25 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
             // Activate is called on every unlock so that Social routes to Google Play Games before
             // authentication and reporting.
             GooglePlayGames.PlayGamesPlatform.Activate();
+
+            // 100.0 is full progress, which unlocks a standard, non-incremental achievement. The
+            // callback logs regardless of success, so the log line does not confirm the unlock.
+            System.Action report = delegate
+            {
+                UnityEngine.Social.ReportProgress(achievementID, 100.0, delegate (bool success)
+                {
+                    UnityEngine.Debug.Log("Unlocking achievement: " + achievementTitle.ToString() + " w/ ID: " + achievementID);
+                });
+            };
             if (!UnityEngine.Social.localUser.authenticated)
             {
-                // Authenticate completes asynchronously; the report below is issued at once
-                // without waiting for this callback, so on a first sign-in it may run while the
-                // user is still unauthenticated.
+                // Authenticate completes asynchronously, so the report waits for its callback.
                 UnityEngine.Social.localUser.Authenticate(delegate (bool success)
                 {
                     if (success)
                     {
                         UnityEngine.Debug.Log("<color=cyan>Logging in user before achievement!</color>");
+                        report();
                     }
                     if (!success)
                     {
@@ -431,13 +440,10 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
                     }
                 });
             }
-
-            // 100.0 is full progress, which unlocks a standard, non-incremental achievement. The
-            // callback logs regardless of success, so the log line does not confirm the unlock.
-            UnityEngine.Social.ReportProgress(achievementID, 100.0, delegate (bool success)
+            else
             {
-                UnityEngine.Debug.Log("Unlocking achievement: " + achievementTitle.ToString() + " w/ ID: " + achievementID);
-            });
+                report();
+            }
         }
     }
 }
