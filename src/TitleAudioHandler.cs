@@ -18,7 +18,7 @@ public class TitleAudioHandler : AudioHandler
         {
             audio.volume = DataContainer.SFXVolume;
         }
-        // VoiceAudio is optional at load, but AlterVolume for Voice uses it without this check.
+        // VoiceAudio is optional, here and in AlterVolume for Voice.
         if(VoiceAudio != null)
         {
             VoiceAudio.volume = DataContainer.VoiceVolume;
@@ -46,7 +46,10 @@ public class TitleAudioHandler : AudioHandler
                 }
                 break;
             case SliderInfo.Voice:
-                VoiceAudio.volume = newVolume;
+                if(VoiceAudio != null)
+                {
+                    VoiceAudio.volume = newVolume;
+                }
                 // These take the stored DataContainer value, not newVolume, so they follow the
                 // slider only once that value has been updated.
                 foreach(AudioSource audio in VoiceList)

@@ -1,5 +1,6 @@
 using System.IO;
 using ObmeRia.BookOfRegrets.Data;
+using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 using static SceneHelper;
@@ -29,6 +30,17 @@ public class OptionsTests
         Assert.Contains("volume 0.4", Run("show AreaAudio"));
         Run("call SettingsHandler SaveGame");
         Assert.Contains("\"bgmvolume\": 0.4", File.ReadAllText(file));
+    }
+
+    [Fact]
+    public void Job11TheTitleVoiceSliderSetsTheVoiceListWithNoSingleVoiceSource()
+    {
+        NewSave();
+        var audio = Get<TitleAudioHandler>("TitleAudioHandler");
+        audio.VoiceAudio = null;
+        audio.VoiceList.Add(new GameObject("TitleVoice").AddComponent<AudioSource>());
+        Run("call TitleScreenAnimatorFunctions OpenPopUp OptionsPanel", "set VoiceSlider 3");
+        Assert.Equal(0.3f, audio.VoiceList[0].volume);
     }
 
     [Fact]
