@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using UnityEngine;
 using ObmeRia.BookOfRegrets.Data;
@@ -30,10 +31,10 @@ namespace ObmeRia.BookOfRegrets.Serialization
 			AddToSaveString(PlayerPrefsX.GetBool("currentplaythroughclear").ToString());
 			
 			//Convert settings data
-			AddToSaveString(PlayerPrefs.GetFloat("mastervolume").ToString());
-			AddToSaveString(PlayerPrefs.GetFloat("bgmvolume").ToString());
-			AddToSaveString(PlayerPrefs.GetFloat("sfxvolume").ToString());
-			AddToSaveString(PlayerPrefs.GetFloat("voicevolume").ToString());
+			AddToSaveString(PlayerPrefs.GetFloat("mastervolume").ToString(CultureInfo.InvariantCulture));
+			AddToSaveString(PlayerPrefs.GetFloat("bgmvolume").ToString(CultureInfo.InvariantCulture));
+			AddToSaveString(PlayerPrefs.GetFloat("sfxvolume").ToString(CultureInfo.InvariantCulture));
+			AddToSaveString(PlayerPrefs.GetFloat("voicevolume").ToString(CultureInfo.InvariantCulture));
 			AddToSaveString(PlayerPrefsX.GetBool("voice").ToString());
 			AddToSaveString(PlayerPrefs.GetString("controltype"));
 			AddToSaveString(PlayerPrefs.GetString("consoletype"));
@@ -42,7 +43,7 @@ namespace ObmeRia.BookOfRegrets.Serialization
 			//Convert game status data
 			AddToSaveString(PlayerPrefsX.GetBool("seencredits").ToString());
 			AddToSaveString(PlayerPrefsX.GetBool("saved_game").ToString());
-			AddToSaveString(PlayerPrefs.GetFloat("version").ToString());
+			AddToSaveString(PlayerPrefs.GetFloat("version").ToString(CultureInfo.InvariantCulture));
 			AddToSaveString(PlayerPrefs.GetInt("totalplaytime").ToString());
 			AddToSaveString(PlayerPrefs.GetInt("fastestclear").ToString());
 			AddToSaveString(PlayerPrefs.GetInt("deaths").ToString());
@@ -111,9 +112,8 @@ namespace ObmeRia.BookOfRegrets.Serialization
 		}//End AddToSaveString()
 		
 		/// <summary>
-		/// Reads fields in the same order ConvertSaveToByteArray wrote them. Too few fields makes
-		/// IndexOf return -1 and Substring throw partway through, leaving earlier keys already
-		/// overwritten.
+		/// Reads fields in the same order ConvertSaveToByteArray wrote them. A save with fewer
+		/// fields (written before later keys existed) leaves those later keys as they are.
 		/// </summary>
 		public static void ConvertByteArrayToSave(byte[] encoded)
 		{
@@ -138,8 +138,6 @@ namespace ObmeRia.BookOfRegrets.Serialization
 			//Retrieve game status data
 			RemoveFromStringAndAssignBool("seencredits");
 			RemoveFromStringAndAssignBool("saved_game");
-			// Floats were written with the current culture's ToString, so reading them under a
-			// culture with a different decimal separator can fail or change the value.
 			RemoveFromStringAndAssignFloat("version");
 			RemoveFromStringAndAssignInt("totalplaytime");
 			RemoveFromStringAndAssignInt("fastestclear");
@@ -213,6 +211,7 @@ namespace ObmeRia.BookOfRegrets.Serialization
 		
 		private static void RemoveFromStringAndAssignBool(string ppString)
 		{
+			if(saveString.IndexOf(";") < 0) return;
 			// Convert.ToBoolean accepts only "True" or "False" (any case), which matches what
 			// bool.ToString wrote.
 			PlayerPrefsX.SetBool(ppString, System.Convert.ToBoolean(saveString.Substring(0, saveString.IndexOf(";"))));
@@ -221,18 +220,22 @@ namespace ObmeRia.BookOfRegrets.Serialization
 		
 		private static void RemoveFromStringAndAssignString(string ppString)
 		{
+			if(saveString.IndexOf(";") < 0) return;
 			PlayerPrefs.SetString(ppString, saveString.Substring(0, saveString.IndexOf(";")));
 			saveString = saveString.Substring(saveString.IndexOf(";")+1);
 		}//End RemoveFromStringAndAssignString()
 		
 		private static void RemoveFromStringAndAssignFloat(string ppString)
 		{
-			PlayerPrefs.SetFloat(ppString, System.Convert.ToSingle(saveString.Substring(0, saveString.IndexOf(";"))));
+			if(saveString.IndexOf(";") < 0) return;
+			// A save from before floats were written invariantly may hold a comma decimal.
+			PlayerPrefs.SetFloat(ppString, System.Convert.ToSingle(saveString.Substring(0, saveString.IndexOf(";")).Replace(',', '.'), CultureInfo.InvariantCulture));
 			saveString = saveString.Substring(saveString.IndexOf(";")+1);
 		}//End RemoveFromStringAndAssignFloat()
 		
 		private static void RemoveFromStringAndAssignInt(string ppString)
 		{
+			if(saveString.IndexOf(";") < 0) return;
 			PlayerPrefs.SetInt(ppString, System.Convert.ToInt32(saveString.Substring(0, saveString.IndexOf(";"))));
 			saveString = saveString.Substring(saveString.IndexOf(";")+1);
 		}//End RemoveFromStringAndAssignInt()
