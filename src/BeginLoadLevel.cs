@@ -149,7 +149,8 @@ public class BeginLoadLevel : MonoBehaviour, IAudioFade
         string id = string.Empty;
         id = "ca-app-pub-0000000000000000/0000000000";
 
-        // The banner shows at the top while loading and stays up for ADS_TIME before it is hidden.
+        // The banner shows at the top while loading and stays up for ADS_TIME before it is hidden
+        // and destroyed.
         bannerView = new GoogleMobileAds.Api.BannerView(id, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Top);
 
         adRequest = new GoogleMobileAds.Api.AdRequest.Builder().Build();
@@ -185,6 +186,7 @@ public class BeginLoadLevel : MonoBehaviour, IAudioFade
         if (!atStartScene)
         {
             bannerView.Hide();
+            bannerView.Destroy();
         }
 
         EndLoadWithUI();

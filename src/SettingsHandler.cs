@@ -533,6 +533,8 @@ public class SettingsHandler : MonoBehaviour
 
 			itemGetControllerInfo.SetActive(true);
 		}
+		else
+			itemGetControllerInfo.SetActive(false);
 		itemGetPanel.SetActive(true);
 	}
 

@@ -21,5 +21,6 @@ namespace GoogleMobileAds.Api
         public BannerView(string adUnitId, AdSize size, AdPosition position) { id = adUnitId; }
         public void LoadAd(AdRequest request) => Debug.Log("Ad banner " + id + " shown");
         public void Hide() => Debug.Log("Ad banner " + id + " hidden");
+        public void Destroy() => Debug.Log("Ad banner " + id + " destroyed");
     }
 }

@@ -1167,8 +1167,8 @@ namespace ObmeRia.BookOfRegrets.Data {
 
 			}
 
-			// Runs on every ending case, including ones that do not count as a clear, so the
-			// clear-time score reports the current PlayTime.
+			// Runs on every ending case; the clear-time score is reported only once the
+			// playthrough counts a clear.
 			UpdateLeaderboards();
 
 			// For ending screen to accurately reflect updated values, the skipSaveGameAnim should be true
@@ -1178,7 +1178,8 @@ namespace ObmeRia.BookOfRegrets.Data {
 		}
 
 		/// <summary>
-		/// Counts the unlocked endings out of the seven tracked and reports it with the clear time.
+		/// Counts the unlocked endings out of the seven tracked and reports it, with the clear time
+		/// once the playthrough counts a clear.
 		/// The dictionary indexer throws if an ending key is missing, so
 		/// PermanentVariablesDictionary must be fully populated before this runs.
 		/// </summary>
@@ -1211,24 +1212,25 @@ namespace ObmeRia.BookOfRegrets.Data {
 				numEndingsObtained++;
 
 			// Leaderboard for Clear Time
-			Social.ReportScore(PlayTime * 1000, "LEADERBOARD_CLEAR_TIME_ID", success =>
-			{
-
-				if (success)
+			if (CurrentPlaythroughClear)
+				Social.ReportScore(PlayTime * 1000, "LEADERBOARD_CLEAR_TIME_ID", success =>
 				{
 
-					Debug.Log("Successfully added clear time: " + PlayTime);
+					if (success)
+					{
 
-				}
+						Debug.Log("Successfully added clear time: " + PlayTime);
 
-				else
-				{
+					}
 
-					Debug.Log("<color=red>Could not add clear time.</color>");
+					else
+					{
 
-				}
+						Debug.Log("<color=red>Could not add clear time.</color>");
 
-			});
+					}
+
+				});
 
 			// Leaderboard for Endings Obtained
 			Social.ReportScore(numEndingsObtained, "LEADERBOARD_ENDINGS_ID", success =>
