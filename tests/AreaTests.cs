@@ -66,7 +66,9 @@ public class AreaTests
         EnterArea();
         Assert.Equal("trigger", Get<Animator>("Stranger").parameters["Appear"]);
         Assert.True(Get<AudioSource>("backgroundSfx").isPlaying);
-        Run("press Continue", "wait 0.1", "press Continue", "wait 0.04");   // a second press ends the typing
+        // A pause holds the typing 0.6 s; a second press ends it, a third before it wakes does nothing.
+        Run("press Continue", "wait 0.1", "call AnimatorFunctions OpenMenu", "wait 0.1", "call AnimatorFunctions CloseMenu", "wait 0.04");
+        Run("press Continue", "wait 0.04", "press Continue", "wait 1");
         Assert.Equal("At last you wake, Mira.", Text("mainText"));
         Assert.Equal(1, Get<CanvasGroup>("speakerPanel").alpha);
         Next();

@@ -30,6 +30,7 @@ namespace ObmeRia.VisualNovel.TextProgression {
         public SettingsHandler settingsHandler;
         private int lineCount;
         private bool doublePress;
+        private bool typing;
         // HOOKS
         public static Dialogue currentDialogue;
         public GameObject continueArrow;
@@ -133,6 +134,11 @@ namespace ObmeRia.VisualNovel.TextProgression {
                 if(GameState.sendingText) {
                     GameState.sendingText = false;
                     mainText.text = currentDialogue.text;
+                    return;
+                }
+                // A skipped line's typewriter ends the line when it next wakes; until then a press
+                // does nothing, so no second typewriter starts on the same line.
+                if(typing) {
                     return;
                 }
                 // CHEAT FOR IN CASE SOMETHING HAS GONE WRONG
@@ -312,6 +318,7 @@ namespace ObmeRia.VisualNovel.TextProgression {
         // UTILITY METHODS
         private IEnumerator Typewriter(string showText) {
             GameState.sendingText = true;
+            typing = true;
             
             // The bound is Length + 1 so the last pass, i == Length, shows the whole string; for
             // "Hi" the steps are "", "H", "Hi".
@@ -340,6 +347,7 @@ namespace ObmeRia.VisualNovel.TextProgression {
             // where currentDialogue moves on, so the dialogue that Continue handles is the one
             // queued by the previous line.
             GameState.sendingText = false;
+            typing = false;
             AddToLog(currentDialogue.speakerName, currentDialogue.text);
 
             if(currentDialogue.specialCase == SpecialCase.Choice) {
