@@ -11,12 +11,13 @@ public class CreditsTests
     [Fact]
     public void Job9And32CreditsRollWithTheUnlockedSlidesThenSaveAndReturnToTheTitle()
     {
-        string file = NewSave(change: () => DataContainer.PermanentVariablesDictionary[PermanentVariables.PermAT_visited] = true);
+        string file = NewSave(change: () => { DataContainer.PermanentVariablesDictionary[PermanentVariables.PermAT_visited] = true; DataContainer.Language = Languages.Japanese; });
         Run("call LevelLoader ViewCreditsFromTitle", "wait 10");
         Assert.Equal("Credits", Application.loadedLevelName);
-        Assert.Contains("CreatedByText: Created by", Host.Show());
+        Assert.Contains("CreatedByText: Created By", Host.Show());
         Run("wait 9");
         Assert.Contains("VoiceActorsText: Voice Actors", Host.Show());
+        Assert.Contains("AngelOfDeathVoiceText: Angel of Death", Host.Show());   // not the Spanish names
         Assert.DoesNotContain("CreatedByText", Host.Show());
         Assert.Equal("attic", Get<Image>("BackgroundImage").sprite.name);
         Run("wait 14");

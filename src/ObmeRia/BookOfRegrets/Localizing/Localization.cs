@@ -438,6 +438,7 @@ namespace ObmeRia.BookOfRegrets.Localizing
 
                     //Achievements
 			        WeHighlyRecommendPlayingYourFirstPlaythroughBlind = "We highly recommend playing your first playthrough blind without influence from achievements!";
+			        WeHighlyRecommendPlayingYourFirstPlaythroughBlindTrophies = "We highly recommend playing your first playthrough blind without influence from trophies!";
 
 			        //Premium Upgrade
 			        UpgradingToPremiumWillRemoveAdsEtc = "Upgrading to Premium will remove ads, reduce loading times, and add fully voiced dialogue for spoken lines.";
@@ -1218,16 +1219,16 @@ namespace ObmeRia.BookOfRegrets.Localizing
 			        VoiceActors = "Voice Actors";
 			        SpecialThanks = "Special Thanks";
 			        ThanksForPlaying = "Thanks for playing!";
-			        AngelOfDeath = "Ángel de la Muerte";
-			        Butcher = "Carnicero";
-			        Girl = "Niña";
-			        SpiderQueen = "La Reina de las Arañas";
-			        Demon = "Demonio";
-			        Monster = "Monstruo";
-			        CloakedMan = "Hombre con Capa";
-			        Angela = "Ángela";
-			        FemaleVoice = "Voz femenina";
-			        MaleVoice = "Voz masculina";
+			        AngelOfDeath = "Angel of Death";
+			        Butcher = "Butcher";
+			        Girl = "Girl";
+			        SpiderQueen = "Spider Queen";
+			        Demon = "Demon";
+			        Monster = "Monster";
+			        CloakedMan = "Cloaked Man";
+			        Angela = "Angela";
+			        FemaleVoice = "Female Voice";
+			        MaleVoice = "Male Voice";
 			
 			
 			        break;
