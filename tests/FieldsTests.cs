@@ -1,6 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
 using ObmeRia.BookOfRegrets.Data;
 using ObmeRia.BookOfRegrets.ItemData;
+using ObmeRia.BookOfRegrets.Minigames.Fields;
+using ObmeRia.VisualNovel.TextProgression;
 using UnityEngine;
 using Xunit;
 using static SceneHelper;
@@ -93,14 +96,41 @@ public class FieldsTests
     [Fact]
     public void CooldownHidesTheAttackUntilItsTurnsHavePassed()
     {
-        Battle(Items.Knife, Items.OrbOfPower);
-        Turn(2);
+        Battle(Items.OrbOfPower, Items.OrbOfSpeedrunning);
+        Turn(1);   // 5 damage
         Assert.Equal(1, Attacks());
-        Turn(1);
+        Run("call FieldsMinigame(Clone) ConfirmAction", "wait 12");   // the first attack shown is the one picked: 3 damage
         Assert.Equal(1, Attacks());
         Turn(1);
         Assert.Equal(2, Attacks());
-        Assert.Contains("HealthText: HP: 3/12", Run("show"));
+        Assert.Contains("HealthText: HP: 1/12", Run("show"));
+    }
+
+    [Fact]
+    public void RemovingTheFoesStatusEndsItsBurn()
+    {
+        Battle(Items.Knife, Items.HellsInk);
+        Turn(2);   // 2 damage, then the burn's first turn
+        var douse = Object.Instantiate(Resources.Load<Attack>("Attacks/Knife"));
+        douse.AttackType = Attack.AttackTypes.RemoveOpponentStatus;
+        Get<FieldsMinigame>("FieldsMinigame(Clone)").AttacksList[0].attack = douse;
+        Turn(1);
+        Assert.Contains("HealthText: HP: 9/12", Run("show"));
+        Assert.False(Active("BurnStatusImage"));
+    }
+
+    [Fact]
+    public void ChargedAttackOfASecondFoeIsItsOwn()
+    {
+        NewSave(change: () => DataContainer.ItemsDictionary[Items.Hatchet] = true);
+        EnterArea("Fields");
+        TextProgressor.currentDialogue.minigame.GetComponent<FieldsMinigame>().enemies.Add(new Fighter
+            { ENName = "Wolf", gameObjectName = "Stranger", maxHP = 5, enemyAttacks = new List<Attack> { Resources.Load<Attack>("Attacks/Crossbow") } });
+        Run("press Continue", "wait 4");
+        Turn(1);   // the Wolf takes aim
+        Run("click attackButton 1", "call FieldsMinigame(Clone) ConfirmAction");
+        for (int i = 0; i < 100 && !Text("AttackDisplayText").Contains("shoots"); i++) Run("wait 0.1");
+        Assert.StartsWith("Wolf shoots", Text("AttackDisplayText"));
     }
 
     /// <summary>Fields entered with the items held (and the marks that let their attacks be used), to the player's first turn.</summary>

@@ -398,13 +398,13 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
             {
                 case Attack.AttackTypes.Attack:
                 case Attack.AttackTypes.AttackAndHeal:
+                case Attack.AttackTypes.RemoveOpponentStatus:
                     PerformAction(this.currentlyHighlightedAttack.attack, this.fighters[1], this.fighters[0]);
                     break;
                     
                 case Attack.AttackTypes.Defend:
                 case Attack.AttackTypes.Heal:
                 case Attack.AttackTypes.CureStatus:
-                case Attack.AttackTypes.RemoveOpponentStatus:
                     PerformAction(this.currentlyHighlightedAttack.attack, this.fighters[0], this.fighters[0]);
                     break;
                 default:
@@ -882,6 +882,8 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
             {
                 yield return new WaitForSeconds(0.1f);
             }
+            // A status effect that ended the battle leaves no action to perform.
+            if (this.turn == FieldsMinigame.CombatTurns.EndOfBattle) yield break;
 
             // A skipped turn does no action and starts no Typewriter with endTurn true, so the
             // block at the end of this method is the only thing that advances the loop.
@@ -892,15 +894,14 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
             else if (fighters[fighterPosition].charging) // if charging, activate next attack.
             {
                 // A charged attack always targets across the two-fighter layout: the player hits
-                // fighters[1], and an enemy hits fighters[0] while fighters[1] is treated as the
-                // user.
+                // fighters[1], and an enemy hits fighters[0].
                 if (fighters[fighterPosition].isPlayer)
                 {
                     PerformAction(fighters[fighterPosition].nextAttack, fighters[1], fighters[0]);
                 }
                 else
                 {
-                    PerformAction(fighters[fighterPosition].nextAttack, fighters[0], fighters[1]);
+                    PerformAction(fighters[fighterPosition].nextAttack, fighters[0], fighters[fighterPosition]);
                 }
                 UpdateAllDisplays();
             }
@@ -911,13 +912,12 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
                     StartCoroutine(Typewriter(false, showText: Localization.WhatWillYouDo));
                     fieldsMinigameRefs.FieldsMinigameAnimator.SetBool(YOUR_TURN, true);
                     
-                    // This checks the component's enabled flag, while HandleCooldowns toggles the
-                    // GameObject's active state. It picks the first listed attack and fires its
-                    // click handler so the description and highlight refresh at the start of the
-                    // turn.
+                    // HandleCooldowns hides an attack on cooldown by its GameObject. This picks the
+                    // first shown attack and fires its click handler so the description and
+                    // highlight refresh at the start of the turn.
                     foreach (AttackObject atkObj in  AttacksList)
                     {
-                        if (atkObj.enabled)
+                        if (atkObj.gameObject.activeSelf)
                         {
                             EventSystem.current.SetSelectedGameObject(atkObj.attackButton.gameObject);
                             atkObj.attackButton.onClick.Invoke();
@@ -929,14 +929,15 @@ namespace ObmeRia.BookOfRegrets.Minigames.Fields
                 {
                     Attack enemyAttack = fighters[fighterPosition].EnemyPicksAttack(target: this.fighters[0], 
                                                                                     user: this.fighters[fighterPosition]);
-                    // Only Attack and AttackAndHeal aim at the player. Every other enemy move
-                    // (Heal, Defend, CureStatus, RemoveOpponentStatus) uses the enemy as both user
-                    // and target.
+                    // Only Attack, AttackAndHeal and RemoveOpponentStatus aim at the player. Every
+                    // other enemy move (Heal, Defend, CureStatus) uses the enemy as both user and
+                    // target.
                     if (enemyAttack.AttackType == Attack.AttackTypes.Attack)
                     {
                         PerformAction(enemyAttack, fighters[0], fighters[fighterPosition]);
                     }
-                    else if (enemyAttack.AttackType == Attack.AttackTypes.AttackAndHeal)
+                    else if (enemyAttack.AttackType == Attack.AttackTypes.AttackAndHeal ||
+                             enemyAttack.AttackType == Attack.AttackTypes.RemoveOpponentStatus)
                     {
                         PerformAction(enemyAttack, fighters[0], fighters[fighterPosition]);
                     }
