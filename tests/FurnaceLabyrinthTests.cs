@@ -82,7 +82,7 @@ public class FurnaceLabyrinthTests
         return prompt.GetComponent<QTEButtonObject>();
     }
 
-    /// <summary>Starts the Labyrinth minigame; returns its meter and the green run's bounds as the green check measures them.</summary>
+    /// <summary>Starts the Labyrinth minigame; returns its meter and the green run's bounds as drawn from the meter's start.</summary>
     static (LabyrinthMinigameRefs refs, float start, float end) StartMeter()
     {
         NewSave();
@@ -92,7 +92,7 @@ public class FurnaceLabyrinthTests
         var areas = refs.MeterAndAreas.GetComponentsInChildren<Image>().Select(i => i.name).ToList();
         float width = (LabyrinthMinigame.END_POSITION - LabyrinthMinigame.START_POSITION) / (float)areas.Count;
         int first = areas.IndexOf("GreenArea(Clone)");
-        return (refs, width * first, width * (first + areas.Count(n => n == "GreenArea(Clone)")));
+        return (refs, LabyrinthMinigame.START_POSITION + width * first, LabyrinthMinigame.START_POSITION + width * (first + areas.Count(n => n == "GreenArea(Clone)")));
     }
 
     /// <summary>The arrow's middle, which the green check compares.</summary>

@@ -275,7 +275,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.Labyrinth
 
                 // Running past the meter end counts as a forced fail, whatever the green check
                 // says.
-                if (!labyrinthMinigameRefs.ArrowsInRange() )
+                if (meterActive && !labyrinthMinigameRefs.ArrowsInRange() )
                 {
                     failOverride = true;
                     ResolveMeter();

@@ -146,14 +146,17 @@ namespace ObmeRia.BookOfRegrets.Minigames.Labyrinth
             // units per second, so about 3.5 s to cross the 1200-unit meter.
             float newArrowSpeed = arrow_speed / 10;
 
-            // System.Timers.Timer raises Elapsed on a thread-pool thread, not the Unity main
-            // thread. arrow_x is only read on the main thread in Update.
+            // System.Timers.Timer raises Elapsed on thread-pool threads, not the Unity main
+            // thread, so ticks lock the timer and stop moving the arrow once StopArrows has run.
             meterTimer = new Timer(1); //Ticks every 1 ms.
             meterTimer.Elapsed += (source, e) =>
             {
                 // Position grows with timer ticks, not frame time, so sweep speed does not depend
                 // on frame rate.
-                arrow_x += newArrowSpeed;
+                lock (meterTimer)
+                {
+                    if (arrowIsMoving) arrow_x += newArrowSpeed;
+                }
             };
         }
 
@@ -193,8 +196,11 @@ namespace ObmeRia.BookOfRegrets.Minigames.Labyrinth
         public void StopArrows()
         {
             // Stopping the timer first freezes arrow_x before the green check reads it.
-            meterTimer.Stop();
-            arrowIsMoving = false;
+            lock (meterTimer)
+            {
+                meterTimer.Stop();
+                arrowIsMoving = false;
+            }
             PressToJumpButton.interactable = false;           
 
             if (StoppedArrowsInGreenArea() )
@@ -223,13 +229,13 @@ namespace ObmeRia.BookOfRegrets.Minigames.Labyrinth
 
         public bool StoppedArrowsInGreenArea()
         {
-            // Green bounds are measured from 0 while arrow_x shares its origin with the -50 meter
-            // start. For example, with 11 areas each area is 1200/11 ≈ 109.1 units.
+            // Green bounds are measured from the meter start, the origin arrow_x shares. For
+            // example, with 11 areas each area is 1200/11 ≈ 109.1 units.
             float totalDistance = meterEndPosition - meterStartPosition;
             float areaDistance = totalDistance / numberAreas;
 
             float greenLength = areaDistance * numberGreenAreas;
-            float greenStartPos = areaDistance * firstGreenArea;
+            float greenStartPos = meterStartPosition + areaDistance * firstGreenArea;
 
             //Used to see if the arrow is anywhere inside the green area. No leeway.
             float greenEndPos = greenStartPos + greenLength;
