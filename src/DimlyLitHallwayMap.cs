@@ -504,17 +504,17 @@ public class DimlyLitHallwayMap : MonoBehaviour
 	{
 		switch (DataContainer.DataVariableIntegersDictionary[DataVariableIntegers.last_area])
 		{
-		case 1:
+		case TORTURE_CHAMBER_NUMBER:
 			player = new Location();
 			player.x_loc = 2;
 			player.y_loc = 0;
 			break;
-		case 4:
+		case CHURCH_NUMBER:
 			player = new Location();
 			player.x_loc = 0;
 			player.y_loc = 2;
 			break;
-		case 6:
+		case LABYRINTH_NUMBER:
 			player = new Location();
 			player.x_loc = 4;
 			player.y_loc = 2;
@@ -660,8 +660,7 @@ public class DimlyLitHallwayMap : MonoBehaviour
 				yield return new WaitForSeconds(WAIT_TIME);
 
 				// Move the Butcher
-				Location btrMov = new Location();
-				btrMov = ReturnLocationValues(butcherPath[butcherPathCounter]);
+				Location btrMov = ReturnLocationValues(butcherPath[butcherPathCounter]);
 				UpdatePosition(false, btrMov.x_loc, btrMov.y_loc);
 				playerLastMoved = false;
 				butcherPathCounter++;
@@ -684,8 +683,7 @@ public class DimlyLitHallwayMap : MonoBehaviour
 						yield return new WaitForSeconds(WAIT_TIME);
 
 						// Move the Butcher a Second Time
-						Location btrMov2 = new Location();
-						btrMov2 = ReturnLocationValues(butcherPath[butcherPathCounter]);
+						Location btrMov2 = ReturnLocationValues(butcherPath[butcherPathCounter]);
 						UpdatePosition(false, btrMov2.x_loc, btrMov2.y_loc);
 						playerLastMoved = false;
 						butcherPathCounter++;
