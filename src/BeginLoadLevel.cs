@@ -146,8 +146,7 @@ public class BeginLoadLevel : MonoBehaviour, IAudioFade
 
     public void LoadAds()
     {
-        string id = string.Empty;
-        id = "ca-app-pub-0000000000000000/0000000000";
+        string id = "ca-app-pub-0000000000000000/0000000000";
 
         // The banner shows at the top while loading and stays up for ADS_TIME before it is hidden
         // and destroyed.

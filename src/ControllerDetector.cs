@@ -97,11 +97,10 @@ public class ControllerDetector : MonoBehaviour
             // GetComponentsInChildren includes the group's own Transform at index 0, so index 1 is
             // the first child below it. This throws if no children are present.
             Transform[] children = choiceLayoutGroup.GetComponentsInChildren<Transform>();
-            System.Collections.Generic.List<Transform> listChildren = new System.Collections.Generic.List<Transform>(children);
 
             // A controller needs a selected UI object to move focus, so the first choice gets
             // focus.
-            UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject(listChildren[1].gameObject);
+            UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject(children[1].gameObject);
         }
         else if (GameState.menuState == GameState.MenuStates.Normal )
         {
