@@ -304,11 +304,11 @@ public class EventManager
         }
     }
     
-    public static void RaiseAchievementUnlocked(Sprite sprt, string strng)
+    public static void RaiseAchievementUnlocked(Sprite achievementSprite, string achievementName)
     {
         if (onAchievementUnlocked != null)
         {
-            onAchievementUnlocked(sprt, strng);
+            onAchievementUnlocked(achievementSprite, achievementName);
         }
     }
 }
