@@ -190,9 +190,9 @@ public class TitleScreenAnimatorFunctions : MonoBehaviour
 
         // Total play time is in seconds and is shown as hh:mm:ss, with hours not wrapped at 24.
         // For example, 3725 seconds shows as 01:02:05.
-        int sec = (int)(DataContainer.TotalPlayTime % 60);
-        int minutes = (int)((DataContainer.TotalPlayTime / 60) % 60);
-        int hours = (int)(DataContainer.TotalPlayTime / 3600);
+        int sec = DataContainer.TotalPlayTime % 60;
+        int minutes = (DataContainer.TotalPlayTime / 60) % 60;
+        int hours = DataContainer.TotalPlayTime / 3600;
         PlayTimeStat.text = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, sec);
 
         // A fastest clear of zero means no clear is recorded. Values from 1 to 179 seconds show a
@@ -207,9 +207,9 @@ public class TitleScreenAnimatorFunctions : MonoBehaviour
         }
         else
         {
-            sec = (int)(DataContainer.FastestClear % 60);
-            minutes = (int)((DataContainer.FastestClear / 60) % 60);
-            hours = (int)(DataContainer.FastestClear / 3600);
+            sec = DataContainer.FastestClear % 60;
+            minutes = (DataContainer.FastestClear / 60) % 60;
+            hours = DataContainer.FastestClear / 3600;
             FastestClearStat.text = string.Format("{0:00}:{1:00}:{2:00}", hours, minutes, sec);
         }
 
@@ -390,7 +390,7 @@ public class TitleScreenAnimatorFunctions : MonoBehaviour
         if (titleScreenState == TitleScreenStates.TitleScreen)
         {
             //Press any button to start in Controller and Touchscreen modes
-            if (Input.GetButtonDown("Submit") || Input.GetButtonDown(START_ANIM) || Input.GetButtonDown("A"))
+            if (Input.GetButtonDown("Submit") || Input.GetButtonDown("Start") || Input.GetButtonDown("A"))
             {
                 PressedAnywhereToBegin();
             }
@@ -411,7 +411,7 @@ public class TitleScreenAnimatorFunctions : MonoBehaviour
             // can still press other selected buttons.
             if (eventSystem.currentSelectedGameObject == PlayerNameInputField.gameObject)
             {
-                if (Input.GetButtonDown("Submit") || Input.GetButtonDown("A") || Input.GetButtonDown(START_ANIM))
+                if (Input.GetButtonDown("Submit") || Input.GetButtonDown("A") || Input.GetButtonDown("Start"))
                 {
                     // Invoking onEndEdit runs whatever confirm handler the field has in the scene,
                     // as if editing had finished.
