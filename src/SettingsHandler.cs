@@ -400,7 +400,7 @@ public class SettingsHandler : MonoBehaviour
 			}
 			// Unlocks at 30 or more distinct permanent items; for example 29 owned plus this new
 			// one reaches 30 and unlocks.
-			if(numObtainedItems >= 30)
+			if(numObtainedItems >= ConstantData.TOTAL_NUMBER_OF_ITEMS)
 			{
 				AchievementUnlock.CheckForUnlock(AchievementTitles.AchCompulsive);
 			}
