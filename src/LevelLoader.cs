@@ -100,8 +100,7 @@ public class LevelLoader : MonoBehaviour, IAudioFade
             {
                 if (PlayerPrefs.HasKey("saved_game"))
                 {
-                    string stringArea = PlayerPrefs.GetString("area");
-                    goToScene = (Scenes)Enum.Parse(typeof(Scenes), stringArea);
+                    goToScene = (Scenes)Enum.Parse(typeof(Scenes), PlayerPrefs.GetString("area"));
                 }
                 
                 else
@@ -126,8 +125,7 @@ public class LevelLoader : MonoBehaviour, IAudioFade
         {
             if (PlayerPrefs.HasKey("saved_game"))
             {
-                string stringArea = PlayerPrefs.GetString("area");
-                goToScene = (Scenes)Enum.Parse(typeof(Scenes), stringArea);
+                goToScene = (Scenes)Enum.Parse(typeof(Scenes), PlayerPrefs.GetString("area"));
             }
             else
             {

@@ -64,8 +64,7 @@ public class TitleTextRandomizer : MonoBehaviour
     {
         // The float overload of Random.Range includes both ends, so the pause is between 1 and 35
         // seconds.
-        float wait_time = Random.Range(1f, 35f);
-        yield return new WaitForSeconds(wait_time);
+        yield return new WaitForSeconds(Random.Range(1f, 35f));
         // The language is read again on each cycle, so a language change shows up at the next
         // flash without a restart.
         switch (GameSettings.language)
