@@ -215,7 +215,7 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
 
                 case AchievementTitles.AchSpeedrunner:
                     if (!ObmeRia.BookOfRegrets.Data.DataContainer.AchievementsDictionary[AchievementTitles.AchSpeedrunner] &&
-                        TimeController.playtime < 1200)
+                        TimeController.playtime < ConstantData.SPEED_RUN_RECORD_TIME)
                     {
                         EventManager.RaiseAchievementUnlocked(unlockSprite, achNameText);
                         Unlock(achID, achievementTitle);
@@ -272,7 +272,7 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
 
                 case AchievementTitles.AchBRT:
                     if (!ObmeRia.BookOfRegrets.Data.DataContainer.AchievementsDictionary[AchievementTitles.AchBRT] &&
-                        ObmeRia.BookOfRegrets.Data.DataContainer.DataVariableIntegersDictionary[ObmeRia.BookOfRegrets.Data.DataVariableIntegers.areaChanges] <= 4)
+                        ObmeRia.BookOfRegrets.Data.DataContainer.DataVariableIntegersDictionary[ObmeRia.BookOfRegrets.Data.DataVariableIntegers.areaChanges] <= ConstantData.FEWEST_NUMBER_OF_AREA_CHANGES_POSSIBLE)
                     {
                         EventManager.RaiseAchievementUnlocked(unlockSprite, achNameText);
                         Unlock(achID, achievementTitle);
@@ -281,7 +281,7 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
 
                 case AchievementTitles.AchHealthNut:
                     if (!ObmeRia.BookOfRegrets.Data.DataContainer.AchievementsDictionary[AchievementTitles.AchHealthNut] &&
-                        ObmeRia.BookOfRegrets.Data.DataContainer.DataVariableIntegersDictionary[ObmeRia.BookOfRegrets.Data.DataVariableIntegers.health] == 10)
+                        ObmeRia.BookOfRegrets.Data.DataContainer.DataVariableIntegersDictionary[ObmeRia.BookOfRegrets.Data.DataVariableIntegers.health] == ConstantData.STARTING_HEALTH)
                     {
                         EventManager.RaiseAchievementUnlocked(unlockSprite, achNameText);
                         Unlock(achID, achievementTitle);

@@ -579,11 +579,11 @@ namespace ObmeRia.BookOfRegrets.Data {
 
 			// Set defaults for certain DataVariableIntegers fields
 
-			if (DataVariableIntegersDictionary[DataVariableIntegers.health] != 10) {
+			if (DataVariableIntegersDictionary[DataVariableIntegers.health] != ConstantData.STARTING_HEALTH) {
 
-				DataVariableIntegersDictionary[DataVariableIntegers.health] = 10;
+				DataVariableIntegersDictionary[DataVariableIntegers.health] = ConstantData.STARTING_HEALTH;
 
-				PlayerPrefs.SetInt(DataVariableIntegers.health.ToString(), 10);
+				PlayerPrefs.SetInt(DataVariableIntegers.health.ToString(), ConstantData.STARTING_HEALTH);
 
 			}
 			
