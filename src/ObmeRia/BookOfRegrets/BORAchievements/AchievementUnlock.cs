@@ -24,10 +24,9 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
             // The name is resolved in the current game language at call time; a language change
             // after this point does not affect the notice raised below.
             string achNameText = achievement.GetLocalizedAchievementName();
-            string achID = string.Empty;
             // Only the Android id is used here; the other platform ids on the asset are not read
             // by this class.
-            achID = achievement.andID;
+            string achID = achievement.andID;
 
             // Every case raises the notice before Unlock, so the player sees the award even when
             // the online report later fails. Unlock sets the flag, which keeps a second call from
