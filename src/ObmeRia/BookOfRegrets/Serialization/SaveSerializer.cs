@@ -92,15 +92,14 @@ namespace ObmeRia.BookOfRegrets.Serialization
 			}
 			
 			//Enumerate through wait-to-unlock achievements
-			foreach(WaitToUnlockAchievementTitles normAchievements in Enum.GetValues(typeof(WaitToUnlockAchievementTitles)))
+			foreach(WaitToUnlockAchievementTitles waitAchievements in Enum.GetValues(typeof(WaitToUnlockAchievementTitles)))
 			{
-				AddToSaveString(PlayerPrefsX.GetBool(normAchievements.ToString()).ToString());
+				AddToSaveString(PlayerPrefsX.GetBool(waitAchievements.ToString()).ToString());
 			}
 			
 			// Example: area "A", name "Bo", playtime 5 gives "A;Bo;5;..." with a trailing
 			// semicolon after the last value.
-			byte[] encoded = Encoding.UTF8.GetBytes(saveString);
-			return encoded;
+			return Encoding.UTF8.GetBytes(saveString);
 		}//End ConvertSaveToByteArray()
 		
 		/// <summary>
@@ -187,9 +186,9 @@ namespace ObmeRia.BookOfRegrets.Serialization
 			}
 			
 			//Enumerate through wait-to-unlock achievements
-			foreach(WaitToUnlockAchievementTitles normAchievements in Enum.GetValues(typeof(WaitToUnlockAchievementTitles)))
+			foreach(WaitToUnlockAchievementTitles waitAchievements in Enum.GetValues(typeof(WaitToUnlockAchievementTitles)))
 			{
-				RemoveFromStringAndAssignBool(normAchievements.ToString());
+				RemoveFromStringAndAssignBool(waitAchievements.ToString());
 			}
 			
 			//Special case to keep the premium upgrade state
