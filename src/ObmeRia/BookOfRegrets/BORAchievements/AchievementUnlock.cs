@@ -24,10 +24,9 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
             // The name is resolved in the current game language at call time; a language change
             // after this point does not affect the notice raised below.
             string achNameText = achievement.GetLocalizedAchievementName();
-            string achID = string.Empty;
             // Only the Android id is used here; the other platform ids on the asset are not read
             // by this class.
-            achID = achievement.andID;
+            string achID = achievement.andID;
 
             // Every case raises the notice before Unlock, so the player sees the award even when
             // the online report later fails. Unlock sets the flag, which keeps a second call from
@@ -215,7 +214,7 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
 
                 case AchievementTitles.AchSpeedrunner:
                     if (!ObmeRia.BookOfRegrets.Data.DataContainer.AchievementsDictionary[AchievementTitles.AchSpeedrunner] &&
-                        TimeController.playtime < 1200)
+                        TimeController.playtime < ConstantData.SPEED_RUN_RECORD_TIME)
                     {
                         EventManager.RaiseAchievementUnlocked(unlockSprite, achNameText);
                         Unlock(achID, achievementTitle);
@@ -272,7 +271,7 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
 
                 case AchievementTitles.AchBRT:
                     if (!ObmeRia.BookOfRegrets.Data.DataContainer.AchievementsDictionary[AchievementTitles.AchBRT] &&
-                        ObmeRia.BookOfRegrets.Data.DataContainer.DataVariableIntegersDictionary[ObmeRia.BookOfRegrets.Data.DataVariableIntegers.areaChanges] <= 4)
+                        ObmeRia.BookOfRegrets.Data.DataContainer.DataVariableIntegersDictionary[ObmeRia.BookOfRegrets.Data.DataVariableIntegers.areaChanges] <= ConstantData.FEWEST_NUMBER_OF_AREA_CHANGES_POSSIBLE)
                     {
                         EventManager.RaiseAchievementUnlocked(unlockSprite, achNameText);
                         Unlock(achID, achievementTitle);
@@ -281,7 +280,7 @@ namespace ObmeRia.BookOfRegrets.BORAchievements
 
                 case AchievementTitles.AchHealthNut:
                     if (!ObmeRia.BookOfRegrets.Data.DataContainer.AchievementsDictionary[AchievementTitles.AchHealthNut] &&
-                        ObmeRia.BookOfRegrets.Data.DataContainer.DataVariableIntegersDictionary[ObmeRia.BookOfRegrets.Data.DataVariableIntegers.health] == 10)
+                        ObmeRia.BookOfRegrets.Data.DataContainer.DataVariableIntegersDictionary[ObmeRia.BookOfRegrets.Data.DataVariableIntegers.health] == ConstantData.STARTING_HEALTH)
                     {
                         EventManager.RaiseAchievementUnlocked(unlockSprite, achNameText);
                         Unlock(achID, achievementTitle);
