@@ -55,7 +55,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.ControlRoom
                     dialogueBlockSuccess = DialogueBlock6969;
                     WinMinigame();
                     break;
-                case 3:
+                case ControlRoomMinigameRefs.INCORRECT_INPUTS_ALLOWED:
                     dialogueBlockSuccess = DialogueBlockThreeFails;
                     WinMinigame();
                     break;
