@@ -158,7 +158,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.General {
                 // same values.
                 DragAndDropArea thisDADer = imageAreaObject.GetComponent<DragAndDropArea>();
 
-                GameObject newImageArea = Instantiate(imageAreaObject) as GameObject;
+                GameObject newImageArea = Instantiate(imageAreaObject);
                 newImageArea.transform.SetParent(ImageAreas.transform, false);
                 // SetParent with false keeps local values, then position and scale are forced so
                 // the prefab layout does not depend on the parent's scale.
@@ -169,7 +169,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.General {
 
             foreach (GameObject dadPieceObject in DADPieces) {
 
-                GameObject newDADPiece = Instantiate(dadPieceObject) as GameObject;
+                GameObject newDADPiece = Instantiate(dadPieceObject);
                 newDADPiece.transform.SetParent(ObjectsContainerContent.transform, false);
 
             }
