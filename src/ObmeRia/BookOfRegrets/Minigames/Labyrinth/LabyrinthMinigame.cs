@@ -224,9 +224,7 @@ namespace ObmeRia.BookOfRegrets.Minigames.Labyrinth
 
             // The int Random.Range excludes its upper bound, so the whole green run stays inside
             // the meter (first + count <= numberAreas).
-            int firstGreen = Random.Range(min_value, numberAreas - numberGreenAreas);
-
-            return firstGreen;
+            return Random.Range(min_value, numberAreas - numberGreenAreas);
         }
 
         public float GetSpeed( MeterSpeed mtrSpeed )
