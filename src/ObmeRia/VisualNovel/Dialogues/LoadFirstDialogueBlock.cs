@@ -39,7 +39,7 @@ namespace ObmeRia.VisualNovel.Dialogues
 
                 if (conditionList[i].ConditionsPass())
                 {
-                    GameObject clone = Object.Instantiate(dialogueBlocks[i].gameObject) as GameObject;
+                    GameObject clone = Object.Instantiate(dialogueBlocks[i].gameObject);
                     // Passing false keeps the clone's local layout instead of its world position.
                     clone.transform.SetParent(dialogueContainer.transform, false);
                     loadedDialogueBlockInList = true;
@@ -52,7 +52,7 @@ namespace ObmeRia.VisualNovel.Dialogues
             if (!loadedDialogueBlockInList && dialogueBlocks.Count != 0)
             {
                 Debug.Log("<color=red><b>All conditions failed. Loading last block in list.</b></color>" + dialogueBlocks[dialogueBlocks.Count - 1].name);
-                GameObject clone = Object.Instantiate(dialogueBlocks[dialogueBlocks.Count - 1].gameObject) as GameObject;
+                GameObject clone = Object.Instantiate(dialogueBlocks[dialogueBlocks.Count - 1].gameObject);
                 clone.transform.SetParent(dialogueContainer.transform, false);
             }
             else if (!loadedDialogueBlockInList && dialogueBlocks.Count > 0)
